@@ -1,0 +1,123 @@
+using System.IO.Ports;
+using System.Net.Sockets;
+using System.Text;
+using System.Timers;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+
+namespace PelnoVo
+{
+    /// <summary>
+    /// Static helpers that talk to the controller with one-line ASCII commands of the form
+    /// "&lt;letter&gt;=&lt;value&gt;\n", opening a fresh TCP connection for each call.
+    /// </summary>
+    public class PelnoVoGPIO
+    {
+        /// <summary>
+        /// Returns true only when the device answers with "&lt;letter&gt;=1"; an unreachable host,
+        /// an empty reply, a timeout or any exception all give false.
+        /// </summary>
+        public static bool getGPIO(string a_ipAddress, int a_ipPort, string a_gpioPort)
+        {
+            bool result = false;
+            byte[] recvbuffer = new byte[1024];
+            // The ping runs first so an unreachable host is reported as false without opening a
+            // TCP connection.
+            if (PelnoVoLanProbe.ping(a_ipAddress))
+            {
+                try
+                {
+                    int num2;
+                    ASCIIEncoding encoding = new ASCIIEncoding();
+                    TcpClient client = new TcpClient(a_ipAddress, a_ipPort);
+                    NetworkStream stream = client.GetStream();
+                    // Only the first character of a_gpioPort is sent, so "A1" and "A" query the
+                    // same line; an empty string throws and yields false.
+                    string str2 = a_gpioPort.Substring(0, 1) + "=?\n";
+                    byte[] bytes = System.Text.Encoding.ASCII.GetBytes(str2);
+                    // Exactly four bytes go out: letter, '=', '?' or the value digit, and '\n'.
+                    num2 = 4;
+                    string strResult = a_gpioPort.Substring(0, 1) + "=1";
+                    stream.Write(bytes, 0, num2);
+                    // A single read waits at most 500 ms, and only the first chunk received is
+                    // examined.
+                    stream.ReadTimeout = 500;
+                    int count = stream.Read(recvbuffer, 0, recvbuffer.Length);
+                    if (count > 0)
+                    {
+                        string message = encoding.GetString(recvbuffer, 0, count);
+                        // A reply shorter than the expected prefix throws here and ends as false.
+                        if (message.Substring(0, strResult.Length) == strResult)
+                        {
+                            result = true;
+                        }
+                        else
+                        {
+                            result = false;
+                        }
+                    }
+                    stream.Close();
+                    client.Close();
+                }
+                catch
+                {
+                }
+            }
+            else
+            {
+                result = false;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Returns true when the reply starts with "&lt;letter&gt;=1", even when a_value is false.
+        /// </summary>
+        public static bool setGPIO(string a_ipAddress, int a_ipPort, string a_gpioPort, bool a_value)
+        {
+            bool result = false;
+            byte[] recvbuffer = new byte[1024];
+            if (PelnoVoLanProbe.ping(a_ipAddress))
+            {
+                try
+                {
+                    int num2;
+                    ASCIIEncoding encoding = new ASCIIEncoding();
+                    TcpClient client = new TcpClient(a_ipAddress, a_ipPort);
+                    NetworkStream stream = client.GetStream();
+                    string str2 = a_gpioPort.Substring(0, 1) + "=" + (a_value ? "1" : "0") + "\n";
+                    byte[] bytes = System.Text.Encoding.ASCII.GetBytes(str2);
+                    num2 = 4;
+                    string strResult = a_gpioPort.Substring(0, 1) + "=1";
+                    stream.Write(bytes, 0, num2);
+                    stream.ReadTimeout = 500;
+                    int count = stream.Read(recvbuffer, 0, recvbuffer.Length);
+                    if (count > 0)
+                    {
+                        string message = encoding.GetString(recvbuffer, 0, count);
+                        if (message.Substring(0, strResult.Length) == strResult)
+                        {
+                            result = true;
+                        }
+                        else
+                        {
+                            result = false;
+                        }
+                    }
+                    stream.Close();
+                    client.Close();
+                }
+                catch
+                {
+                    result = false;
+                }
+            }
+            else
+            {
+                result = false;
+            }
+            return result;
+        }
+
+    }
+}
