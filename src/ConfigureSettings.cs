@@ -367,19 +367,19 @@ namespace SolveTix
 
 			private void cbx_projectButtons_CheckedChanged(object sender, System.EventArgs e)
 			{
-				this.ix_options.projectWideButtons = this.cbx_projectButtons.Checked;
+				this.ix_options.gb_projectWideButtons = this.cbx_projectButtons.Checked;
 				this.ib_dirty = true;
 			}
 
 			private void cbx_projectEncoder_CheckedChanged(object sender, System.EventArgs e)
 			{
-				this.ix_options.projectWideEncoder = this.cbx_projectEncoder.Checked;
+				this.ix_options.gb_projectWideEncoder = this.cbx_projectEncoder.Checked;
 				this.ib_dirty = true;
 			}
 
 			private void cbx_projectAnomaly_CheckedChanged(object sender, System.EventArgs e)
 			{
-				this.ix_options.projectWideAnomaly = (this.cbx_projectAnomaly.Checked == false);
+				this.ix_options.gb_projectWideAnomaly = (this.cbx_projectAnomaly.Checked == false);
 				this.ib_dirty = true;
 			}
 
@@ -451,7 +451,7 @@ namespace SolveTix
 
 			private void cbx_noPreview_CheckedChanged(object sender, System.EventArgs e)
 			{
-				this.ix_options.previewUseLogo = this.cbx_noPreview.Checked;
+				this.ix_options.gb_previewUseLogo = this.cbx_noPreview.Checked;
 				this.ib_dirty = true;
 			}
 

@@ -3,10 +3,6 @@ using System.Windows.Forms;
 
 namespace SolveTix{
 	/// <summary>
-	/// KeyStrokeHandler delegate
-	/// </summary>
-	internal delegate bool KeyStrokeHandler(object sender, Keys keyData);
-	/// <summary>
 	/// TextBox that passes command keys to a KeyStroke handler first.
 	/// </summary>
 	internal class KeyStrokeTextBox : System.Windows.Forms.TextBox
