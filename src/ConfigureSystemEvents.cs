@@ -147,9 +147,11 @@ namespace SolveTix
             {
                 if (is_EventCodes[i].eventIsSystem)
                 {
-                    // Uses eventIndex as the row position set by cf_resetUI. That only holds if
-                    // the list has not been sorted or rebuilt since the last reset.
-                    is_EventCodes[i] = (tbl_eventItem_t)olv_events.GetModelObject(is_EventCodes[i].eventIndex);
+                    // Uses eventIndex as the row position set by cf_resetUI, and keeps it there,
+                    // since the row's copy carries the array position.
+                    int row = is_EventCodes[i].eventIndex;
+                    is_EventCodes[i] = (tbl_eventItem_t)olv_events.GetModelObject(row);
+                    is_EventCodes[i].eventIndex = row;
                 }
             }
 

@@ -209,7 +209,12 @@ namespace SolveTix
             for (int i = 0; i < ii_nEventCodes; i++)
             {
                 if (is_EventCodes[i].eventIsSystem == false)
-                    is_EventCodes[i] = (tbl_eventItem_t)olv_events.GetModelObject(is_EventCodes[i].eventIndex);
+                {
+                    // The row's copy carries the array position; the array keeps the row position.
+                    int row = is_EventCodes[i].eventIndex;
+                    is_EventCodes[i] = (tbl_eventItem_t)olv_events.GetModelObject(row);
+                    is_EventCodes[i].eventIndex = row;
+                }
             }
 
             ix_eventType.setEventArray(is_EventCodes, ii_nEventCodes);

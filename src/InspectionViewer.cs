@@ -20,6 +20,7 @@ namespace SolveTix
         }
           private void btn_close_Click(object sender, EventArgs e)
         {
+            this.Close();
         } 
  
         
