@@ -1,8 +1,10 @@
 #!/usr/bin/env bash
 # Builds everything and runs all the tests under Mono (inside Xvfb so forms can be created).
+# The runner is copied beside the tests, so that the program's start-up folder holds its files.
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build LORDAFEN.slnx -c Release
-runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+out=tests/bin/Release/net48
+cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* "$out/"
 export MONO_IOMAP=all
-xvfb-run -a mono "$runner" tests/bin/Release/net48/LORDAFEN.Tests.dll -parallel none -noshadow
+xvfb-run -a mono "$out/xunit.console.exe" "$out/LORDAFEN.Tests.dll" -parallel none -noshadow

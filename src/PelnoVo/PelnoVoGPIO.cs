@@ -71,7 +71,8 @@ namespace PelnoVo
         }
 
         /// <summary>
-        /// Returns true when the reply starts with "&lt;letter&gt;=1", even when a_value is false.
+        /// Returns true when the reply starts with "&lt;letter&gt;=" and the value sent, so a line the
+        /// device did not set or clear as asked reports false.
         /// </summary>
         public static bool setGPIO(string a_ipAddress, int a_ipPort, string a_gpioPort, bool a_value)
         {
@@ -88,7 +89,7 @@ namespace PelnoVo
                     string str2 = a_gpioPort.Substring(0, 1) + "=" + (a_value ? "1" : "0") + "\n";
                     byte[] bytes = System.Text.Encoding.ASCII.GetBytes(str2);
                     num2 = 4;
-                    string strResult = a_gpioPort.Substring(0, 1) + "=1";
+                    string strResult = str2.Substring(0, 3);
                     stream.Write(bytes, 0, num2);
                     stream.ReadTimeout = 500;
                     int count = stream.Read(recvbuffer, 0, recvbuffer.Length);
