@@ -7,4 +7,4 @@ dotnet build LORDAFEN.slnx -c Release
 out=tests/bin/Release/net48
 cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* "$out/"
 export MONO_IOMAP=all
-xvfb-run -a mono "$out/xunit.console.exe" "$out/LORDAFEN.Tests.dll" -parallel none -noshadow
+timeout 900 xvfb-run -a mono "$out/xunit.console.exe" "$out/LORDAFEN.Tests.dll" -parallel none -noshadow

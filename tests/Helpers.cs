@@ -56,21 +56,35 @@ static class UI
         HashSet<Form> known = new HashSet<Form>();
         foreach (Form f in Application.OpenForms)
             known.Add(f);
+        HashSet<Form> before = new HashSet<Form>(known);
         Timer timer = new Timer { Interval = 100 };
+        DateTime deadline = DateTime.Now.AddSeconds(20);
         timer.Tick += (s, e) =>
         {
-            foreach (Form f in Application.OpenForms)
+            // a dialog still open at the deadline is hidden, which ends its modal loop
+            if (DateTime.Now > deadline)
             {
-                if (known.Contains(f) || !f.Visible)
-                    continue;
-                known.Add(f);
-                seen.Add(f.Text);
-                if (seen.Count <= answers.Length)
-                    answers[seen.Count - 1](f);
-                else
-                    f.Close();
+                foreach (Form f in Application.OpenForms)
+                    if (f.Visible && !before.Contains(f)) { seen.Add("timed out: " + f.Text); f.Hide(); }
                 return;
             }
+            // the newest dialog first: a dialog may open a message box before it shows
+            Form next = null;
+            foreach (Form f in Application.OpenForms)
+                if (!known.Contains(f) && f.Visible)
+                    next = f;
+            if (next == null)
+                return;
+            known.Add(next);
+            seen.Add(next.Text);
+            // answered outside the tick, so that the timer still runs while the answer waits on a
+            // message box
+            Action<Form> answer = seen.Count <= answers.Length ? answers[seen.Count - 1] : f => f.Close();
+            next.BeginInvoke((MethodInvoker)(() =>
+            {
+                try { answer(next); }
+                catch (Exception ex) { seen.Add("failed: " + (ex.InnerException ?? ex).Message); }
+            }));
         };
         timer.Start();
         try { action(); }

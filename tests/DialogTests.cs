@@ -1,0 +1,172 @@
+using System.IO;
+using System.Windows.Forms;
+using BrightIdeasSoftware;
+using SolveTix;
+using Xunit;
+
+public class DialogTests
+{
+    static void Menu(Form1 main, string item)
+    {
+        UI.Get<ToolStripMenuItem>(main, item).PerformClick();
+    }
+
+    [Fact]
+    public void EveryFormOpensWithItsResources()
+    {
+        string root;
+        Form1 main = UI.OpenDemo(out root);
+        foreach (string item in new[] { "mi_projectNew", "mi_projectOpen", "mi_projectAnomaly", "mi_diveOpen", "mi_diveAnomaly", "mi_diveStructure",
+            "mi_templateNew", "mi_templateDelete", "mi_settings", "mi_encoder", "mi_userEvents", "mi_systemEvents", "mi_licence", "mi_inspectionViewer" })
+        {
+            Assert.NotEmpty(UI.WithDialogs(() => Menu(main, item)));
+        }
+        tbl_eventType types = UI.Get<tbl_eventType>(main, "m_eventTypes");
+        foreach (Form form in new Form[] { new DiveReOpen(), new ConfigureEventType(false, ref types), new PelnoVoMP4_Config("127.0.0.1", "", "", "DVRi"), new w_reportProgress() })
+        {
+            form.Show();
+            form.Dispose();
+        }
+        main.Close();
+    }
+
+    [Fact]
+    public void LicenceScanLeavesTheProductUnlicensed()
+    {
+        string root;
+        Form1 main = UI.OpenDemo(out root);
+        Assert.False(UI.Get<dvrOptions>(main, "m_options").isEncoderSupported("DVRi"));
+        string drive = null;
+        UI.WithDialogs(() => Menu(main, "mi_licence"), f => { drive = UI.Get<TextBox>(f, "sle_drive").Text; f.Close(); });
+        Assert.Equal("NO LICENSE FILE FOUND", drive);
+        main.Close();
+    }
+
+    static void CreateTemplate(Form1 main, string name, bool clearFirstExport)
+    {
+        // without a current template the form opens with its type mismatch prompt: keep the file
+        System.Action<Form> answer = f =>
+        {
+            if (!(f is TemplateCreateNew))
+            {
+                UI.Click(f, "No");
+                return;
+            }
+            UI.Get<TextBox>(f, "sle_templateName").Text = name;
+            UI.Click(f, "cb_useSystem");
+            if (clearFirstExport)
+                UI.Get<ObjectListView>(f, "olv_userEvents").Items[0].Checked = false;
+            UI.Click(f, "cb_create");
+        };
+        UI.WithDialogs(() => Menu(main, "mi_templateNew"), answer, answer);
+    }
+
+    [Fact]
+    public void SystemTemplateIsCopiedAndExportFlagsToggledInTheListAreSaved()
+    {
+        string root;
+        Form1 main = UI.OpenDemo(out root);
+        CreateTemplate(main, "Report1", true);
+        string folder = Path.Combine(root, "Demo/templates/Report1");
+        Assert.True(File.Exists(Path.Combine(folder, "ddl_template.docx")));
+        Assert.True(File.Exists(Path.Combine(folder, "default.py")));
+
+        tbl_template saved = new tbl_template(root, "Demo", "Report1");
+        int n = 0;
+        tbl_eventItem_t[] events = saved.getEventArray(ref n);
+        Assert.False(events[0].eventShowExport);
+        Assert.True(events[1].eventShowExport);
+        main.Close();
+    }
+
+    [Fact]
+    public void ChosenTemplateAndLocationAreSaved()
+    {
+        string root;
+        Form1 main = UI.OpenDemo(out root);
+        CreateTemplate(main, "Report1", false);
+        CreateTemplate(main, "Report2", false);
+        Assert.Equal("Report2", new tbl_project_loaded(root).getCurrentTemplate());
+
+        ToolStripMenuItem templates = UI.Get<ToolStripMenuItem>(main, "mi_templates");
+        UI.Call(main, "mi_templates_DropDownOpening", templates, System.EventArgs.Empty);
+        foreach (ToolStripItem item in templates.DropDownItems)
+            if (item.Text == "Report1") item.PerformClick();
+        Assert.Equal("Report1", new tbl_project_loaded(root).getCurrentTemplate());
+
+        ToolStripMenuItem locations = UI.Get<ToolStripMenuItem>(main, "mi_diveLocation");
+        UI.Call(main, "mi_diveLocation_DropDownOpening", locations, System.EventArgs.Empty);
+        locations.DropDownItems[0].PerformClick();
+        tbl_dive dive = new tbl_dive();
+        dive.load(root, "Demo", "Dive001");
+        Assert.Equal("RiserA", dive.currentLocation);
+        main.Close();
+    }
+
+    class tbl_project_loaded : tbl_project
+    {
+        public tbl_project_loaded(string root) { load(root, "Demo"); }
+    }
+
+    static System.Collections.Generic.List<string> ApplyEncoder(Form1 main, string segment, string clipLimit)
+    {
+        return UI.WithDialogs(() => Menu(main, "mi_encoder"), f =>
+        {
+            UI.Get<ComboBox>(f, "cb_segmentSize").Text = segment;
+            UI.Get<RadioButton>(f, "rb_clipLimit").Checked = true;
+            UI.Get<ComboBox>(f, "cb_clipLimit").Text = clipLimit;
+            UI.Click(f, "cb_apply");
+        });
+    }
+
+    [Fact]
+    public void EncoderApplySavesRecordingDurationAndClipLimit()
+    {
+        string root;
+        Form1 main = UI.OpenDemo(out root);
+        Assert.Single(ApplyEncoder(main, "600", "120"));
+        dvrOptions saved = new dvrOptions();
+        Assert.Equal(600, saved.recordDuration);
+        Assert.Equal(120, saved.clipMaxLengthSecs);
+        Assert.Equal(600, UI.Get<dvrOptions>(main, "m_options").recordDuration);
+
+        var dialogs = ApplyEncoder(main, "600", "10");
+        Assert.Equal("Clip Recording Limit Out Of Range", dialogs[1]);
+        Assert.Equal(30, new dvrOptions().clipMaxLengthSecs);
+        main.Close();
+    }
+
+    [Fact]
+    public void UserEventsApplyTwiceSavesBothEdits()
+    {
+        string root;
+        Form1 main = UI.OpenDemo(out root);
+        string first = null, second = null;
+        UI.WithDialogs(() => Menu(main, "mi_userEvents"), f =>
+        {
+            ObjectListView list = UI.Get<ObjectListView>(f, "olv_events");
+            first = ((tbl_eventItem_t)list.GetModelObject(0)).eventName;
+            second = ((tbl_eventItem_t)list.GetModelObject(1)).eventName;
+            list.Items[0].Checked = false;
+            UI.Click(f, "btn_apply");
+            list.Items[1].Checked = false;
+            UI.Click(f, "btn_apply");
+            UI.Click(f, "btn_close");
+        });
+        tbl_eventType saved = new tbl_eventType();
+        saved.load(root, "Demo");
+        Assert.False(saved.logEvent(saved.getIndexByType(first)));
+        Assert.False(saved.logEvent(saved.getIndexByType(second)));
+        main.Close();
+    }
+
+    [Fact]
+    public void InspectionViewerCloseClosesIt()
+    {
+        dvrOptions options = new dvrOptions();
+        InspectionViewer viewer = new InspectionViewer(ref options);
+        viewer.Show();
+        UI.Click(viewer, "btn_close");
+        Assert.True(viewer.IsDisposed);
+    }
+}
