@@ -35,4 +35,53 @@ public class MainWindowTests
         Assert.Equal(2, rows);
         main.Close();
     }
+
+    [Fact]
+    public void OpeningAnEndedDiveReopensItAsStarted()
+    {
+        string root;
+        Form1 main = UI.OpenDemo(out root);
+        UI.Get<ToolStripMenuItem>(main, "mi_diveNew").PerformClick();
+        tbl_dive ended = new tbl_dive();
+        ended.load(root, "Demo", "Dive001");
+        ended.diveState = "DE";
+        ended.save();
+
+        UI.WithDialogs(() => UI.Get<ToolStripMenuItem>(main, "mi_diveOpen").PerformClick(),
+            f =>
+            {
+                foreach (ListViewItem item in UI.Get<ListView>(f, "lv_dives").Items)
+                    item.Selected = item.Text == "First dive";
+                UI.Click(f, "cb_select");
+            },
+            f => { UI.Get<CheckBox>(f, "cbx_accept").Checked = true; UI.Click(f, "btn_reOpen"); });
+        tbl_dive reopened = new tbl_dive();
+        reopened.load(root, "Demo", "Dive001");
+        Assert.Equal("DS", reopened.diveState);
+        Assert.Equal("Dive001", UI.Get<tbl_project>(main, "m_project").getCurrentDive());
+        main.Close();
+    }
+}
+
+public class ProjectNewTests
+{
+    [Fact]
+    public void ProjectNewClonesTheSelectedProjectAndOpensIt()
+    {
+        string root;
+        Form1 main = UI.OpenDemo(out root);
+        UI.WithDialogs(() => UI.Get<ToolStripMenuItem>(main, "mi_projectNew").PerformClick(), f =>
+        {
+            UI.Get<ListView>(f, "lvw_projectList").Items[0].Selected = true;
+            UI.Get<CheckBox>(f, "cbx_cloneSelected").Checked = true;
+            UI.Get<TextBox>(f, "sle_newProjectName").Text = "Copy";
+            UI.Click(f, "cb_create");
+        });
+        Assert.Equal(File.ReadAllText(Path.Combine(root, "Demo/system/anomalyList/FJ/anomaly.dbf")),
+            File.ReadAllText(Path.Combine(root, "Copy/system/anomalyList/FJ/anomaly.dbf")));
+        Assert.True(Directory.Exists(Path.Combine(root, "Copy/system/locationList/RiserA")));
+        Assert.Equal("Copy", UI.Get<tbl_project>(main, "m_project").getProjectName());
+        Assert.Equal("Copy", new dvrOptions().gs_project_current);
+        main.Close();
+    }
 }
