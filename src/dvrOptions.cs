@@ -111,21 +111,7 @@ namespace SolveTix
 
 		public dvrOptions()
 		{
-			foreach (FieldInfo field in GetType().GetFields())
-			{
-				if (field.FieldType == typeof(dvrEncoderOptions))
-				{
-					object record = field.GetValue(this);
-					foreach (FieldInfo member in typeof(dvrEncoderOptions).GetFields())
-					{
-						loadValue(record, member, regKey + @"\" + field.Name);
-					}
-				}
-				else
-				{
-					loadValue(this, field, regKey);
-				}
-			}
+			eachValue(loadValue);
 		}
 
 		public bool isEncoderSupported(string a_encoder)
@@ -141,6 +127,15 @@ namespace SolveTix
 
 		public void saveREG()
 		{
+			eachValue(saveValue);
+		}
+
+		/// <summary>
+		/// Hands each field to a_action with its owner and its registry key: the options' own
+		/// fields under regKey, each encoder record's under a subkey of the record's name.
+		/// </summary>
+		private void eachValue(System.Action<object, FieldInfo, string> a_action)
+		{
 			foreach (FieldInfo field in GetType().GetFields())
 			{
 				if (field.FieldType == typeof(dvrEncoderOptions))
@@ -148,12 +143,12 @@ namespace SolveTix
 					object record = field.GetValue(this);
 					foreach (FieldInfo member in typeof(dvrEncoderOptions).GetFields())
 					{
-						saveValue(record, member, regKey + @"\" + field.Name);
+						a_action(record, member, regKey + @"\" + field.Name);
 					}
 				}
 				else
 				{
-					saveValue(this, field, regKey);
+					a_action(this, field, regKey);
 				}
 			}
 		}
