@@ -5,7 +5,7 @@ set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build LORDAFEN.slnx -c Release
 out=tests/bin/Release/net48
-cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* "$out/"
+cp "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/* "$out/"
 export MONO_IOMAP=all
 timeout 900 xvfb-run -a mono "$out/xunit.console.exe" "$out/LORDAFEN.Tests.dll" -parallel none -noshadow -noappdomain | tee "$out/results.txt"
 awk '/Total:/ { gsub(",", ""); print $3 - $5 - $7 - $9 " passed, " $5 + $7 " failed" }' "$out/results.txt"
