@@ -64,7 +64,7 @@ namespace SolveTix
                 && File.Exists(Path.Combine(Path.Combine(m_options.gs_file_base, m_options.gs_project_current), "project.dbf")))
             {
                 openProject(m_options.gs_project_current);
-                if (m_options.openLastDive && m_project.getCurrentDive() != "")
+                if (m_options.openLastDive && m_project != null && m_project.getCurrentDive() != "")
                 {
                     openDive(m_project.getCurrentDive());
                 }
@@ -224,18 +224,20 @@ namespace SolveTix
             }
             tbl_dive dive = new tbl_dive();
             dive.load(m_options.gs_file_base, m_options.gs_project_current, dialog.is_rval);
-            DiveReOpen reopen = new DiveReOpen();
+            bool reopened = false;
             if (!dive.isDiveActive())
             {
+                DiveReOpen reopen = new DiveReOpen();
                 reopen.ShowDialog(this);
-                if (reopen.bReOpen)
+                reopened = reopen.bReOpen;
+                if (reopened)
                 {
                     dive.diveState = "DS";
                     dive.save();
                 }
             }
             openDive(dialog.is_rval);
-            if (reopen.bReOpen)
+            if (reopened)
             {
                 cf_logEvent("DS", "", "", "", false, "", "DS");
             }

@@ -4,6 +4,7 @@ using BrightIdeasSoftware;
 using SolveTix;
 using Xunit;
 
+[Collection("windows")]
 public class DialogTests
 {
     static void Menu(Form1 main, string item)

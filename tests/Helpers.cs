@@ -88,13 +88,13 @@ static class UI
         };
         timer.Start();
         try { action(); }
-        finally { timer.Stop(); }
+        finally { timer.Dispose(); }
         return seen;
     }
 
     /// <summary>
     /// A new store path holding project Demo with dive Dive001, anomaly prefix FJ and location
-    /// RiserA; the options point at it and do not reopen anything.
+    /// RiserA; the options point at it and reopen both at start-up.
     /// </summary>
     public static string MakeStore()
     {
@@ -114,7 +114,8 @@ static class UI
         dvrOptions options = new dvrOptions();
         options.gs_file_base = root;
         options.gs_project_current = "Demo";
-        options.openLastProject = false;
+        options.openLastProject = true;
+        options.openLastDive = true;
         options.allowLogButtonEditInline = true;
         options.enforceWorkflow = false;
         options.gpio_en_1 = false;
@@ -123,15 +124,28 @@ static class UI
     }
 
     /// <summary>
-    /// The main window on a new store, shown, with project Demo and its dive open.
+    /// The main window on a new store, shown, with project Demo and its dive reopened.
     /// </summary>
     public static Form1 OpenDemo(out string root)
     {
         root = MakeStore();
         Form1 main = new Form1();
         main.Show();
-        Call(main, "openProject", "Demo");
-        Call(main, "openDive", "Dive001");
         return main;
+    }
+}
+
+/// <summary>
+/// Every test class that opens windows belongs to this collection: at its end the windows left to
+/// the garbage collector are finalized while the display is still there (Mono can hang when it
+/// finalizes them on the way out).
+/// </summary>
+[Xunit.CollectionDefinition("windows")]
+public class WindowsCollection : Xunit.ICollectionFixture<WindowsCollection>, IDisposable
+{
+    public void Dispose()
+    {
+        GC.Collect();
+        GC.WaitForPendingFinalizers();
     }
 }

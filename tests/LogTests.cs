@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using SolveTix;
 using Xunit;
 
+[Collection("windows")]
 public class LogTests
 {
     const string Buttons = @"<ButtonList ButtonListName=""Pipeline"">
@@ -22,8 +23,6 @@ public class LogTests
         File.WriteAllText(Path.Combine(root, "Demo/dive/Dive001/video/rec001.mp4"), "video");
         Form1 main = new Form1();
         main.Show();
-        UI.Call(main, "openProject", "Demo");
-        UI.Call(main, "openDive", "Dive001");
         return main;
     }
 

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using SolveTix;
 using Xunit;
 
+[Collection("windows")]
 public class MainWindowTests
 {
     [Fact]
@@ -63,6 +64,7 @@ public class MainWindowTests
     }
 }
 
+[Collection("windows")]
 public class ProjectNewTests
 {
     [Fact]
