@@ -290,6 +290,7 @@ namespace SolveTix
             if (dialog.ShowDialog(this) == DialogResult.OK)
             {
                 cf_selectTemplate(dialog.is_rval);
+                m_templateList.load(m_options.gs_file_base, m_options.gs_project_current);
             }
         }
 
@@ -324,7 +325,6 @@ namespace SolveTix
             m_project.setCurrentTemplate(a_name);
             m_project.save();
             m_template = new tbl_template(m_options.gs_file_base, m_options.gs_project_current, a_name);
-            m_templateList.load(m_options.gs_file_base, m_options.gs_project_current);
         }
         #endregion
 
