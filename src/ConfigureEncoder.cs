@@ -691,7 +691,7 @@ namespace SolveTix
             if (m_dirty)
             {
                 DialogResult result = MessageBox.Show(
-                                    "You have made changes to the \"" + this.tabControl1.SelectedTab.Text + "\". " +
+                                    "You have made changes to the \"" + (this.tabControl1.SelectedTab == null ? m_encoderIdent : this.tabControl1.SelectedTab.Text) + "\". " +
                                     "Apply Changes before closing? ",
                                     "WARNING: Un-Saved Encoder Changes",
                                     MessageBoxButtons.YesNoCancel,

@@ -184,13 +184,16 @@ namespace SolveTix
 
         private void mi_projectAnomaly_Click(object sender, EventArgs e)
         {
-            ProjectAnomalyPrefixSelect dialog = new ProjectAnomalyPrefixSelect(ref m_options, ref m_project, ref m_projectAnomalyList, ref m_anomaly);
+            string root = m_options.gs_file_base;
+            string project = m_options.gs_project_current;
+            tbl_anomaly projectAnomaly = new tbl_anomaly(root, project, m_project.getCurrentAnomalyPrefix());
+            ProjectAnomalyPrefixSelect dialog = new ProjectAnomalyPrefixSelect(ref m_options, ref m_project, ref m_projectAnomalyList, ref projectAnomaly);
             dialog.ShowDialog(this);
             if (dialog.ii_rval == 1)
             {
-                m_project.load(m_options.gs_file_base, m_project.getProjectName());
-                m_anomaly = new tbl_anomaly(m_options.gs_file_base, m_options.gs_project_current, m_project.getCurrentAnomalyPrefix());
+                m_project.load(root, m_project.getProjectName());
             }
+            m_anomaly = new tbl_anomaly(root, project, isDiveOpen && m_dive.currentAnomaly != "" ? m_dive.currentAnomaly : m_project.getCurrentAnomalyPrefix());
             m_projectAnomalyList.load(m_options.gs_file_base, m_options.gs_project_current);
         }
 
@@ -367,7 +370,11 @@ namespace SolveTix
         #region log buttons
         private void logButton_Click(object sender, EventArgs e)
         {
-            cf_pressButton((int)((Button)sender).Tag, null);
+            int index = (int)((Button)sender).Tag;
+            if (index == 22)
+                sle_manual_KeyStroke(sender, Keys.Enter);
+            else
+                cf_pressButton(index, null);
         }
 
         private void pnl_buttons_KeyPress(string a_key)

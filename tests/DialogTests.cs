@@ -138,6 +138,49 @@ public class DialogTests
     }
 
     [Fact]
+    public void EncoderCancelAfterAnEditAsksToApply()
+    {
+        string root;
+        Form1 main = UI.OpenDemo(out root);
+        var dialogs = UI.WithDialogs(() => Menu(main, "mi_encoder"), f =>
+        {
+            ComboBox segment = UI.Get<ComboBox>(f, "cb_segmentSize");
+            segment.SelectedIndex = segment.SelectedIndex == 0 ? 1 : 0;
+            UI.Click(f, "cb_cancel");
+        }, f => UI.Click(f, "No"));
+        Assert.Equal(new[] { "Configure Encoder", "WARNING: Un-Saved Encoder Changes" }, dialogs);
+        main.Close();
+    }
+
+    /// <summary>
+    /// The main window on a store whose project has the anomaly prefixes FJ (current) and RS.
+    /// </summary>
+    static Form1 OpenWithPrefixRS(out string root)
+    {
+        root = UI.MakeStore();
+        Directory.CreateDirectory(Path.Combine(root, "Demo/system/anomalyList/RS"));
+        Form1 main = new Form1();
+        main.Show();
+        return main;
+    }
+
+    static void PickPrefix(Form dialog, string prefix)
+    {
+        foreach (ListViewItem item in UI.Get<ListView>(dialog, "lvw_aprefix").Items)
+            item.Selected = item.Text == prefix;
+    }
+
+    [Fact]
+    public void ProjectAnomalyCancelKeepsTheLoggedPrefix()
+    {
+        string root;
+        Form1 main = OpenWithPrefixRS(out root);
+        UI.WithDialogs(() => Menu(main, "mi_projectAnomaly"), f => { PickPrefix(f, "RS"); UI.Click(f, "btn_cancel"); });
+        Assert.Equal("FJ007", UI.Get<tbl_anomaly>(main, "m_anomaly").getAnomalyID());
+        main.Close();
+    }
+
+    [Fact]
     public void UserEventsApplyTwiceSavesBothEdits()
     {
         string root;

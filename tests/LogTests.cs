@@ -75,6 +75,19 @@ public class LogTests
         main.Close();
     }
 
+    [Fact]
+    public void ManualEntryButtonLogsTheBoxsTextAndClearsIt()
+    {
+        string root;
+        Form1 main = UI.OpenDemo(out root);
+        TextBox box = UI.Get<TextBox>(main, "sle_manual");
+        box.Text = "Diver reports clear";
+        UI.Get<Button[]>(main, "m_logButtons")[22].PerformClick();
+        Assert.Equal("Diver reports clear", LastLogged(main).logEvent);
+        Assert.Equal("", box.Text);
+        main.Close();
+    }
+
     static void Answer(Form prompt, string text)
     {
         foreach (Control c in prompt.Controls)
