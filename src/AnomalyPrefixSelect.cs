@@ -88,8 +88,16 @@ namespace SolveTix
 			cf_reset();
 		}
 
+		/// <summary>
+		/// Selects the prefix that was current at open again.
+		/// </summary>
 		void cf_reset()
 		{
+			foreach (ListViewItem item in lvw_aprefix.Items)
+			{
+				item.Selected = item.Text == is_original;
+			}
+			sle_selected.Text = is_original;
 		}
 
 		/// <summary>
@@ -193,11 +201,11 @@ namespace SolveTix
 											MessageBoxDefaultButton.Button2);
 					if (res == DialogResult.OK)
 					{
-						// The list view and the table are both updated, but remove does not save
-						// the table.
+						// The list view and the table are both updated, and the table saved.
 						items[i].Remove();
 						ix_list.remove(sle_selected.Text);
-						sle_selected.Text = "";
+						ix_list.save();
+						cf_reset();
 					}
 					return ;
 				}

@@ -345,8 +345,16 @@ namespace SolveTix
         {
             cf_reset();
         }
+        /// <summary>
+        /// Selects the prefix that was current at open, which reloads its fields from its file.
+        /// </summary>
         private void cf_reset()
         {
+            lvw_aprefix.SelectedItems.Clear();
+            foreach (ListViewItem item in lvw_aprefix.Items)
+            {
+                item.Selected = item.Text == (is_original == "" ? c_NOANOMALYPREFIX : is_original);
+            }
         }
         private void btn_apply_Click(object sender, EventArgs e)
         {
@@ -447,12 +455,10 @@ namespace SolveTix
                     }
                 }
             }
-            // The new row is not selected, so ix_current is not reloaded. The prefix and last ID
-            // shown are defaults only, and changing them marks the form dirty.
-            int li_count = lvw_aprefix.Items.Add(sle_new.Text).Index;
-            sle_selected.Text = sle_new.Text;
-            sle_lastId.Text = "0";
-            sle_prefix.Text = sle_new.Text;
+            // The new row is selected alone, which loads it into ix_current, so Apply saves the
+            // new prefix's file.
+            lvw_aprefix.SelectedItems.Clear();
+            lvw_aprefix.Items.Add(sle_new.Text).Selected = true;
             ix_pList.add(sle_new.Text);
             ix_pList.save();
         }
@@ -481,11 +487,11 @@ namespace SolveTix
                         MessageBoxDefaultButton.Button2);
                     if( ldr_rc == DialogResult.OK)
                     {
-                        // Removes the row and the list entry. Only the row is confirmed by the
-                        // dialog, and nothing here saves ix_pList afterwards.
+                        // Removes the row and the list entry with its folder, then selects the
+                        // prefix that was current at open again.
                         collection1[i].Remove();
                         ix_pList.remove(sle_selected.Text);
-                        sle_selected.Text = "";
+                        cf_reset();
                     }
                     return;
                 }

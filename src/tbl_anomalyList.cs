@@ -335,6 +335,15 @@ namespace SolveTix
 
                     // The last slot keeps its old values, but it is outside size.
                     size--;
+                    if (is_diveName == null)
+                    {
+                        // Remove the folder of the anomaly files
+                        DirectoryInfo dirInfo = new DirectoryInfo(is_projectBasePath + "/" + is_projectName + "/system/anomalyList/" + a_name);
+                        if (dirInfo.Exists)
+                        {
+                            dirInfo.Delete(true);
+                        }
+                    }
 
                     return true;
                 }

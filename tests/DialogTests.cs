@@ -181,6 +181,39 @@ public class DialogTests
     }
 
     [Fact]
+    public void ProjectAnomalyCreateThenApplySavesTheNewPrefix()
+    {
+        string root;
+        Form1 main = UI.OpenDemo(out root);
+        UI.WithDialogs(() => Menu(main, "mi_projectAnomaly"), f =>
+        {
+            UI.Get<TextBox>(f, "sle_new").Text = "QA";
+            UI.Click(f, "btn_add");
+            UI.Get<TextBox>(f, "sle_lastId").Text = "5";
+            UI.Click(f, "btn_apply");
+        }, f => UI.Click(f, "Yes"));
+        Assert.Equal(5, new tbl_anomaly(root, "Demo", "QA").lastId);
+        Assert.Equal(7, new tbl_anomaly(root, "Demo", "FJ").lastId);
+        main.Close();
+    }
+
+    [Fact]
+    public void ProjectAnomalyRemoveLastsAndKeepsTheCurrentPrefix()
+    {
+        string root;
+        Form1 main = OpenWithPrefixRS(out root);
+        UI.WithDialogs(() => Menu(main, "mi_projectAnomaly"), f =>
+        {
+            PickPrefix(f, "RS");
+            UI.Click(f, "btn_remove");
+            UI.Click(f, "btn_apply");
+        }, f => UI.Click(f, "OK"));
+        Assert.False(Directory.Exists(Path.Combine(root, "Demo/system/anomalyList/RS")));
+        Assert.Equal("FJ", new tbl_project_loaded(root).getCurrentAnomalyPrefix());
+        main.Close();
+    }
+
+    [Fact]
     public void UserEventsApplyTwiceSavesBothEdits()
     {
         string root;
