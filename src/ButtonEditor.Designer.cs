@@ -91,7 +91,7 @@ namespace SolveTix
             "RF - RECORD FILE",
             "CE - CLIP END",
             "RE - RECORD END",
-            "BE - BLACKBOX START",
+            "BE - BLACKBOX END",
             "DE - DIVE END",
             "DC - DIVE LOG CLOSE"});
             this.ddlb_eventType.Location = new System.Drawing.Point(141, 57);

@@ -223,7 +223,8 @@ namespace SolveTix
 
         /// <summary>
         /// ii_rval and is_rval stay 0 and "CANCELLED" unless cf_apply runs. Choosing Cancel at the
-        /// prompt returns and keeps the dialog open with the edits intact.
+        /// prompt, or at cf_apply's blank-comment prompt, returns and keeps the dialog open with
+        /// the edits intact.
         /// </summary>
         private void cb_cancel_Click(object sender, EventArgs e)
         {
@@ -240,6 +241,7 @@ namespace SolveTix
                 if (r == DialogResult.Yes)
                 {
                     cf_apply();
+                    if (ii_rval != 1) { return; }
                 }
                 else if (r == DialogResult.Cancel)
                 { return; }
@@ -352,6 +354,7 @@ namespace SolveTix
             if (m_gui_anomaly.Checked) { cbx_anomaly.Checked = true; }
             else { cbx_anomaly.Checked = false; }
             if (m_gui_hasAction.Checked) { cbx_hasAction.Checked = true; }
+            else { cbx_hasAction.Checked = false; }
             ddlb_action.Text = m_gui_action.Text;
             ddlb_eventType.Text = m_gui_event.Text;
             ib_GUI_loading = false;
@@ -367,8 +370,10 @@ namespace SolveTix
 
         private void cb_apply_Click(object sender, EventArgs e)
         {
+            // cf_apply sets ii_rval to 1 only when it wrote the values back; a Cancel at its
+            // prompt keeps the editor open.
             cf_apply();
-            this.Close();
+            if (ii_rval == 1) { this.Close(); }
         }
 
         private void ddlb_eventType_SelectedIndexChanged(object sender, EventArgs e)

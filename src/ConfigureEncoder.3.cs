@@ -156,22 +156,24 @@ namespace SolveTix
                     m_encoderIdent = "XOPS-CH4";
                     m_encoderIP = m_appOptions.gx_encoder_xops4.encoderIP;
 
-                    // Both branches copy the same four ports, and they run whether or not
-                    // updateGlobals is set, so for channel 4 the global ports always follow that
-                    // channel's stored ports, unlike every other channel.
-                    if (m_encoderIP == "203.0.113.10")
+                    // Both branches copy the same four ports, and like the other globals only
+                    // when updateGlobals is set.
+                    if (updateGlobals)
                     {
-                        m_appOptions.gs_encoderAuthPort = m_appOptions.gx_encoder_xops4.encoderAuthPort;
-                        m_appOptions.gs_encoderCmdPort = m_appOptions.gx_encoder_xops4.encoderCmdPort;
-                        m_appOptions.gs_encoderVideoPort = m_appOptions.gx_encoder_xops4.encoderVideoPort;
-                        m_appOptions.gs_encoderAudioPort = m_appOptions.gx_encoder_xops4.encoderAudioPort;
-                    }
-                    else
-                    {
-                        m_appOptions.gs_encoderAuthPort = m_appOptions.gx_encoder_xops4.encoderAuthPort;
-                        m_appOptions.gs_encoderCmdPort = m_appOptions.gx_encoder_xops4.encoderCmdPort;
-                        m_appOptions.gs_encoderVideoPort = m_appOptions.gx_encoder_xops4.encoderVideoPort;
-                        m_appOptions.gs_encoderAudioPort = m_appOptions.gx_encoder_xops4.encoderAudioPort;
+                        if (m_encoderIP == "203.0.113.10")
+                        {
+                            m_appOptions.gs_encoderAuthPort = m_appOptions.gx_encoder_xops4.encoderAuthPort;
+                            m_appOptions.gs_encoderCmdPort = m_appOptions.gx_encoder_xops4.encoderCmdPort;
+                            m_appOptions.gs_encoderVideoPort = m_appOptions.gx_encoder_xops4.encoderVideoPort;
+                            m_appOptions.gs_encoderAudioPort = m_appOptions.gx_encoder_xops4.encoderAudioPort;
+                        }
+                        else
+                        {
+                            m_appOptions.gs_encoderAuthPort = m_appOptions.gx_encoder_xops4.encoderAuthPort;
+                            m_appOptions.gs_encoderCmdPort = m_appOptions.gx_encoder_xops4.encoderCmdPort;
+                            m_appOptions.gs_encoderVideoPort = m_appOptions.gx_encoder_xops4.encoderVideoPort;
+                            m_appOptions.gs_encoderAudioPort = m_appOptions.gx_encoder_xops4.encoderAudioPort;
+                        }
                     }
 
                     if (updateGlobals)

@@ -295,7 +295,8 @@ namespace SolveTix
                 }
                 else if (cb_segmentSize.Text == "5400")
                 {
-                    cb_segmentSize.Text = "5400";
+                    // The single-file 5400 gives way to the stored segment length.
+                    cb_segmentSize.Text = m_appOptions.recordDuration.ToString();
                 }
              }
         }

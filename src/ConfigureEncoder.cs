@@ -291,8 +291,8 @@ namespace SolveTix
             switch (m_encoderIdent)
             {
                 case "MONOPS":
-                    // Tab indices are taken here, before Load removes unsupported tabs. Apply
-                    // compares against this value.
+                    // Tab indices are taken here, before Load removes unsupported tabs; Load takes
+                    // the selected index again once the removals are done.
                     m_originalEncoder = this.tabControl1.TabPages.IndexOf(this.tp_monops);
                     this.tabControl1.SelectedIndex = m_originalEncoder;
                     this.selectEncoder(this.m_encoderIdent, false);
@@ -438,6 +438,10 @@ namespace SolveTix
             {
                 gb_selected.Enabled = false;
             }
+
+            // The removals shift the tab indices, so the selection Apply compares with is taken
+            // again here, for both the original and the current encoder.
+            this.m_originalEncoder = this.m_currentEncoder = this.tabControl1.SelectedIndex;
 
             // Cleared again because the tab removals and checkbox assignments above may have
             // raised change events.
@@ -606,7 +610,12 @@ namespace SolveTix
                     this.m_appOptions.saveOption("clipMaxLengthSecs");
                 }
                 catch
-                { }
+                {
+                    MessageBox.Show("Clip Recording Limit invalid. Clip recording limit must be between 30 and 5400 seconds."
+                                 + "\n\nYour Previous Value of " + m_appOptions.clipMaxLengthSecs.ToString() + " has been retained.",
+                                    "Clip Recording Limit INVALID", MessageBoxButtons.OK,
+                                    MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                }
 
                 // Clip PreRoll
                 try
@@ -620,7 +629,11 @@ namespace SolveTix
                     this.m_appOptions.saveOption("clipPreRollSecs");
                 }
                 catch
-                { }
+                {
+                    MessageBox.Show("Clip PreRoll invalid.\n\nYour Previous Value of " + m_appOptions.clipPreRollSecs.ToString() + " has been retained.",
+                                    "Clip PreRoll INVALID", MessageBoxButtons.OK,
+                                    MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                }
 
                 // Encoder Recording Segment Options
                 int goodSegment;
@@ -702,14 +715,10 @@ namespace SolveTix
                         break;
 
                     case DialogResult.Yes:
-                        // Yes pushes only the encoder choice and its settings through
-                        // updateEncoder. The clip, pre-roll and segment values are written only by
-                        // Apply.
-                        this.m_appOptions.gs_encoderType = m_encoderName;
-                        this.m_appOptions.gs_encoderIdent = m_encoderIdent;
-                        this.updateEncoder(m_encoderIdent, true);
-                        this.DialogResult = DialogResult.Yes;
-                        this.Close();
+                        // Yes applies as the Apply button does: the clip, pre-roll, segment and
+                        // signal-loss values, then the encoder choice and its settings through
+                        // updateEncoder; it closes with Yes.
+                        cb_apply_Click(sender, e);
                         break;
 
                     case DialogResult.No:

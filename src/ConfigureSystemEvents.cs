@@ -69,8 +69,8 @@ namespace SolveTix
 
 
         /// <summary>
-        /// Stays -1 until a row has been picked, and it is never set back to -1. A double-click can
-        /// therefore act on a row picked earlier.
+        /// Stays -1 until a row has been picked, and cf_resetUI sets it back to -1, since a rebuilt
+        /// list may hold other events at the picked positions.
         /// </summary>
         private int m_lastSelected = -1;
 
@@ -107,6 +107,7 @@ namespace SolveTix
             btn_apply.Enabled = false;
             btn_reset.Enabled = false;
             m_isDirty = false;
+            m_lastSelected = -1;
         }
 
 
@@ -215,8 +216,8 @@ namespace SolveTix
             {
                 tbl_eventItem_t t_event = (tbl_eventItem_t)olv_events.SelectedObject;
 
-                // Saves the row position assigned in cf_resetUI, not the position in
-                // is_EventCodes.
+                // The row's copy was added while its eventIndex held the position in
+                // is_EventCodes, so that position is saved here, not the row position.
                 m_lastSelected = t_event.eventIndex;
                 m_lastObject = t_event;
 
@@ -236,8 +237,7 @@ namespace SolveTix
                 return;
             }
 
-            // m_lastSelected is a row position but is used here to index the full array. The two
-            // agree only when every entry before it is a system event.
+            // m_lastSelected is the picked event's position in the full array.
             ConfigureEventType f_editEventDialog = new ConfigureEventType(ref is_EventCodes[m_lastSelected]);
             f_editEventDialog.ShowDialog(this);
 
@@ -253,6 +253,7 @@ namespace SolveTix
                 // SAVE CHANGES TO STORAGE AND FILE
                 cf_apply();
             }
+            f_editEventDialog.Dispose();
         }
 
 
@@ -279,6 +280,7 @@ namespace SolveTix
                 // SAVE CHANGES TO STORAGE AND FILE
                 cf_apply();
             }
+            f_addEventDialog.Dispose();
         }
 
 

@@ -108,6 +108,9 @@ namespace SolveTix
             btn_reset.Enabled = false;
             btn_apply.Enabled = false;
             m_isDirty = false;
+            // The rebuilt list may hold other events at the picked position, so a row must be
+            // picked again before Edit or Delete.
+            m_lastSelected = -1;
         }
         private void olv_Events_FormatRow(object sender, BrightIdeasSoftware.FormatRowEventArgs e)
         {
@@ -144,6 +147,8 @@ namespace SolveTix
             //update the array of events
             if (config_ui.DialogResult == DialogResult.OK)
             {
+                //any uncommitted changes ? The list is rebuilt from the array below.
+                if (m_isDirty) cf_apply();
                 tbl_eventItem_t newItem = config_ui.getItem();
                 ix_eventType.addEventType(ref newItem);
                 is_EventCodes = ix_eventType.getEventArray(ref ii_nEventCodes);
@@ -192,6 +197,8 @@ namespace SolveTix
 
             if (result == DialogResult.OK)
             {
+                //any uncommitted changes ? The list is rebuilt from the array below.
+                if (m_isDirty) cf_apply();
                 // Event types are removed by name, so the name in m_lastObject has to match the
                 // stored one.
                 ix_eventType.removeEventType(m_lastObject.eventName);

@@ -149,6 +149,16 @@ public class DialogTests
             UI.Click(f, "cb_cancel");
         }, f => UI.Click(f, "No"));
         Assert.Equal(new[] { "Configure Encoder", "WARNING: Un-Saved Encoder Changes" }, dialogs);
+
+        // Yes applies the recording options as Apply does
+        bool stop = false;
+        UI.WithDialogs(() => Menu(main, "mi_encoder"), f =>
+        {
+            CheckBox signalLoss = UI.Get<CheckBox>(f, "cbx_rec_stopOnSignalLoss");
+            stop = signalLoss.Checked = !signalLoss.Checked;
+            UI.Click(f, "cb_cancel");
+        }, f => UI.Click(f, "Yes"));
+        Assert.Equal(stop, new dvrOptions().stopRecordOnSignalLoss);
         main.Close();
     }
 
@@ -234,6 +244,46 @@ public class DialogTests
         saved.load(root, "Demo");
         Assert.False(saved.logEvent(saved.getIndexByType(first)));
         Assert.False(saved.logEvent(saved.getIndexByType(second)));
+        main.Close();
+    }
+
+    [Fact]
+    public void UserEventsAddAndDeleteKeepUnappliedTicksAndAskForANewPick()
+    {
+        string root;
+        Form1 main = UI.OpenDemo(out root);
+        var seen = UI.WithDialogs(() => Menu(main, "mi_userEvents"), f =>
+        {
+            ObjectListView list = UI.Get<ObjectListView>(f, "olv_events");
+            list.Items[2].Checked = false;
+            UI.Click(f, "cb_add");
+            list.Items[3].Selected = true;
+            UI.Click(f, "cb_delete");
+            UI.Click(f, "cb_edit");
+            UI.Click(f, "btn_close");
+        }, f => { UI.Get<TextBox>(f, "sle_event").Text = "QQ"; UI.Click(f, "cb_apply"); }, f => UI.Click(f, "OK"), f => UI.Click(f, "OK"));
+        Assert.DoesNotContain("EDIT USER EVENT TYPE", seen);
+        tbl_eventType saved = new tbl_eventType();
+        saved.load(root, "Demo");
+        Assert.False(saved.logEvent(saved.getIndexByType("WI")));
+        Assert.True(saved.getIndexByType("QQ") >= 0);
+        main.Close();
+    }
+
+    [Fact]
+    public void SystemEventsDoubleClickAfterResetAsksForANewPick()
+    {
+        string root;
+        Form1 main = UI.OpenDemo(out root);
+        var seen = UI.WithDialogs(() => Menu(main, "mi_systemEvents"), f =>
+        {
+            ObjectListView list = UI.Get<ObjectListView>(f, "olv_events");
+            list.Items[0].Selected = true;
+            UI.Click(f, "btn_reset");
+            UI.Call(f, "olv_events_DoubleClick", list, System.EventArgs.Empty);
+            UI.Click(f, "btn_close");
+        }, f => UI.Click(f, "OK"));
+        Assert.DoesNotContain("EDIT SYSTEM EVENT TYPE", seen);
         main.Close();
     }
 

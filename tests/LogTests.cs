@@ -134,6 +134,33 @@ public class LogTests
     }
 
     [Fact]
+    public void ButtonEditorStaysOpenWhenTheBlankCommentPromptIsCancelledAndResetRestoresTheAction()
+    {
+        string root;
+        Form1 main = OpenWithButtons(out root);
+        bool actionAfterReset = true, openAfterApply = false, openAfterCancel = false;
+        var seen = UI.WithDialogs(() => UI.Call(main, "logButton_MouseUp", UI.Get<Button[]>(main, "m_logButtons")[2], new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)),
+            f =>
+            {
+                UI.Get<CheckBox>(f, "cbx_hasAction").Checked = true;
+                UI.Click(f, "cb_reset");
+                actionAfterReset = UI.Get<CheckBox>(f, "cbx_hasAction").Checked;
+                UI.Get<TextBox>(f, "sle_comment").Text = "";
+                UI.Click(f, "cb_apply");
+                openAfterApply = f.Visible;
+                UI.Click(f, "cb_cancel");
+                openAfterCancel = f.Visible;
+                f.Close();
+            },
+            f => UI.Click(f, "Cancel"), f => UI.Click(f, "Yes"), f => UI.Click(f, "Cancel"));
+        Assert.Equal(4, seen.Count);
+        Assert.False(actionAfterReset);
+        Assert.True(openAfterApply);
+        Assert.True(openAfterCancel);
+        main.Close();
+    }
+
+    [Fact]
     public void EditedButtonIsSavedToTheButtonFile()
     {
         string root;
