@@ -133,11 +133,17 @@ namespace SolveTix
             this.Text = this.m_originalTitle;
 
             // With no dive chosen yet, Select, Apply and Reset stay disabled until a row is
-            // picked.
+            // picked; otherwise the form is clean, with Select on.
             if (this.m_doNotApply)
             {
                 this.cb_apply.Enabled = false;
                 this.cb_select.Enabled = false;
+                this.cb_reset.Enabled = false;
+            }
+            else
+            {
+                this.cb_apply.Enabled = false;
+                this.cb_select.Enabled = true;
                 this.cb_reset.Enabled = false;
             }
         }
@@ -387,9 +393,10 @@ namespace SolveTix
             if (i > 0)
             {
                 this.ii_rval = 1;
-                // This uses the dive loaded for the selected row, not the row's own text; ii_rval
-                // 1 tells the caller to open it.
-                this.is_rval = this.ix_selectedDive.diveName;
+                // This uses the internal name of the row last loaded into the fields, which the
+                // current dive's row does not load into ix_selectedDive; ii_rval 1 tells the caller
+                // to open it.
+                this.is_rval = this.m_diveName;
                 this.DialogResult = DialogResult.OK;
                 this.Close();
                 return;
@@ -398,7 +405,7 @@ namespace SolveTix
             if (this.ix_currentDive != null)
             {
                 this.ii_rval = 1;
-                this.is_rval = this.ix_selectedDive.diveName;
+                this.is_rval = this.m_diveName;
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }

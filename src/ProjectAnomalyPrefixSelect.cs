@@ -283,6 +283,8 @@ namespace SolveTix
             tli_current = lvw_aprefix.Items.Add(c_NOANOMALYPREFIX).Index;
             if (ix_current == null)
             {
+                // An empty record takes the selected prefix when a row loads it.
+                ix_current = new tbl_anomaly();
                 is_original = "";
                 sle_selected.Text = is_original;
                 this.Text = "CREATE/SELECT ANOMOLY [PROJECT=" + ix_project.getProjectName() + "] DEFAULT=No Anomaly Selected";
@@ -331,8 +333,8 @@ namespace SolveTix
                 if (selectedItems[0].Text == c_NOANOMALYPREFIX)
                     sle_selected.Text = "";
 
-                // ix_current is dereferenced without a check, so opening with a selected row needs
-                // a non-null anomaly object.
+                // ix_current is never null here: the constructor makes an empty one when it is
+                // given none.
                 ix_current.load(ix_app_options.gs_file_base,
                                 ix_app_options.gs_project_current, sle_selected.Text);
                 sle_prefix.Text = ix_current.filePrefix;
@@ -358,12 +360,11 @@ namespace SolveTix
         }
         private void btn_apply_Click(object sender, EventArgs e)
         {
-            // Prompts before anything else, but a Cancel answer is ignored and the dialog still
-            // goes on to apply and close.
+            // Prompts before anything else; a Cancel answer keeps the dialog open with the edits.
             if( m_dirty )
             {
                 // need to save it
-                 cf_applyChanges();
+                 if (!cf_applyChanges()) { return; }
             }
             ii_rval = 1;
             is_rval = sle_new.Text;
@@ -405,10 +406,16 @@ namespace SolveTix
                if( ldr_rc == DialogResult.Yes)
                {
                    // we want to save the prefix Id and last used
+                   int li_lastId;
+                   // Text that is not a whole number is refused like a Cancel, so the dialog stays
+                   // open with the edits.
+                   if (!int.TryParse(sle_lastId.Text, out li_lastId))
+                   {
+                       MessageBox.Show("The last ID '" + sle_lastId.Text + "' is not a whole number.", "SAVE CHANGES");
+                       return false;
+                   }
                    ix_current.filePrefix = sle_prefix.Text;
-                   // Throws FormatException on non-numeric text and OverflowException outside the
-                   // Int32 range. An empty box converts to 0.
-                   ix_current.lastId = System.Convert.ToInt32(sle_lastId.Text);
+                   ix_current.lastId = li_lastId;
                    ix_current.save();
                }
                if (ldr_rc == DialogResult.Cancel)

@@ -476,11 +476,10 @@ namespace SolveTix
 			{
 				sle_newProjectName.Text = "default"; 
 			}
-			// The duplicate test is an exact, case-sensitive string compare against the names in
-			// ix_list.
+			// The duplicate test ignores letter case, as folder names on Windows do.
 			for( li_loop=0;li_loop<ix_list.getSize();li_loop++ )
 			{
-				if( sle_newProjectName.Text == ix_list.getName(li_loop) )
+				if( String.Compare( sle_newProjectName.Text, ix_list.getName(li_loop), true ) == 0 )
 				{
 					MessageBox.Show("Project Name '"+sle_newProjectName.Text+"' is already in use. Choose another","ERROR : DUPLICATE PROJECT NAME" );
 					return false;
@@ -622,7 +621,15 @@ namespace SolveTix
 			// Empty layout: dive, system with anomalyList and locationList below it, and
 			// templates.
 			ls_dir = Path.Combine( ls_destination, "dive" );
-			dir_new = Directory.CreateDirectory( ls_dir );
+			// This first folder makes the project folder too, so a failure stops the create here.
+			try
+			{
+				dir_new = Directory.CreateDirectory( ls_dir );
+			}catch( Exception )
+			{
+				MessageBox.Show("Unable to create Directory "+ls_destination,"PROJECT FOLDER CREATE FAILED" );
+				return false;
+			}
 
 			ls_dir = Path.Combine( ls_destination, "system" );
 			dir_new = Directory.CreateDirectory( ls_dir );
@@ -769,6 +776,8 @@ namespace SolveTix
 					if( cbx_cloneSelected.Visible == false )
 				{
 					cbx_cloneSelected.Visible = false;
+					// Without a selection there is nothing to clone, so the clone flag goes too.
+					cbx_cloneSelected.Checked = false;
 					lvw_projectList.SelectedItems.Clear();
 				}
 				return;

@@ -120,6 +120,9 @@ namespace SolveTix
 				// are loaded, not before.
 				this.m_formDirty = false;
 				this.cb_select.Text = "Select";
+				this.cb_select.Enabled = true;
+				this.cb_apply.Enabled = false;
+				this.cb_reset.Enabled = false;
 				this.Text = this.m_originalTitle;
 				
 			}

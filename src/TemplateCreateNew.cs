@@ -155,11 +155,11 @@ namespace SolveTix
                 }
             }
 
-            // rb_docx is checked after the dirty flag is cleared, and its handler sets the flag
-            // again. If the file name does not end in "docx", as with the default XSL path, the
-            // mismatch prompt appears as the form opens.
+            // The type buttons were set from the template type by the designer and the
+            // constructor; rb_docx is only confirmed for a DOCX template, so no handler runs and
+            // no mismatch prompt appears as the form opens.
             this.m_formDirty = false;
-            this.rb_docx.Checked = true;
+            this.rb_docx.Checked = (this.m_templateType == "docx");
         }
 
         override protected void Dispose(bool disposing)
@@ -613,8 +613,8 @@ namespace SolveTix
             str2 = Path.Combine(str, "templates");
             str3 = Path.Combine(str2, str4);
 
-            // Failures are swallowed here and on the next CreateDirectory; a folder that could not
-            // be made shows up only when the template is saved.
+            // A failure here is caught by the report folder's CreateDirectory below, which
+            // makes this folder too.
             try { Directory.CreateDirectory(str2); }
             catch { }
 
@@ -643,7 +643,11 @@ namespace SolveTix
             }
 
             try { Directory.CreateDirectory(str3); }
-            catch { }
+            catch
+            {
+                MessageBox.Show("Unable to create the report folder " + str3, "CREATE ERROR");
+                return;
+            }
 
             bool bAnoms = this.cbx_anomaly.Checked;
             bool bSystem = this.cbx_systemEvents.Checked;
@@ -733,6 +737,7 @@ namespace SolveTix
                 this.sle_templateFile.Text = fileDialog.FileName;
                 this.sle_templateFile.SelectionStart = this.sle_templateFile.TextLength;
             }
+            fileDialog.Dispose();
         }
 
         private void rb_docx_CheckedChanged(object sender, EventArgs e)
@@ -756,8 +761,7 @@ namespace SolveTix
                 {
                     this.m_templateFileName = "";
                     this.sle_templateFile.Text = "";
-                    // The type is set only on Yes or when the extension already matches. On No the
-                    // previous m_templateType is kept while DOCX stays checked.
+                    // Yes clears the file; No keeps it; both take the DOCX type.
                     this.m_templateType = "docx";
                     return;
                 }
@@ -769,6 +773,8 @@ namespace SolveTix
                     this.sle_templateFile_TextChanged(sender, e);
                     return;
                 }
+                // No keeps the template file and takes the checked type.
+                this.m_templateType = "docx";
             }
             else
             {
@@ -818,6 +824,7 @@ namespace SolveTix
                     this.sle_templateFile_TextChanged(sender, e);
                     return;
                 }
+                this.m_templateType = "html";
             }
             else
             {

@@ -43,9 +43,9 @@ public class DialogTests
         main.Close();
     }
 
-    static void CreateTemplate(Form1 main, string name, bool clearFirstExport)
+    static System.Collections.Generic.List<string> CreateTemplate(Form1 main, string name, bool clearFirstExport)
     {
-        // without a current template the form opens with its type mismatch prompt: keep the file
+        // the form opens on HTML with the XSL file; choosing DOCX asks about that file: keep it
         System.Action<Form> answer = f =>
         {
             if (!(f is TemplateCreateNew))
@@ -54,12 +54,13 @@ public class DialogTests
                 return;
             }
             UI.Get<TextBox>(f, "sle_templateName").Text = name;
+            UI.Get<RadioButton>(f, "rb_docx").Checked = true;
             UI.Click(f, "cb_useSystem");
             if (clearFirstExport)
                 UI.Get<ObjectListView>(f, "olv_userEvents").Items[0].Checked = false;
             UI.Click(f, "cb_create");
         };
-        UI.WithDialogs(() => Menu(main, "mi_templateNew"), answer, answer);
+        return UI.WithDialogs(() => Menu(main, "mi_templateNew"), answer, answer);
     }
 
     [Fact]
@@ -67,12 +68,13 @@ public class DialogTests
     {
         string root;
         Form1 main = UI.OpenDemo(out root);
-        CreateTemplate(main, "Report1", true);
+        Assert.Equal(new[] { "REPORT : CREATE NEW REPORT", "Report Document Template Mismatch" }, CreateTemplate(main, "Report1", true));
         string folder = Path.Combine(root, "Demo/templates/Report1");
         Assert.True(File.Exists(Path.Combine(folder, "ddl_template.docx")));
         Assert.True(File.Exists(Path.Combine(folder, "default.py")));
 
         tbl_template saved = new tbl_template(root, "Demo", "Report1");
+        Assert.Equal("docx", saved.templateType);
         int n = 0;
         tbl_eventItem_t[] events = saved.getEventArray(ref n);
         Assert.False(events[0].eventShowExport);
@@ -204,6 +206,35 @@ public class DialogTests
         }, f => UI.Click(f, "Yes"));
         Assert.Equal(5, new tbl_anomaly(root, "Demo", "QA").lastId);
         Assert.Equal(7, new tbl_anomaly(root, "Demo", "FJ").lastId);
+        main.Close();
+    }
+
+    [Fact]
+    public void ProjectAnomalyApplyStaysOpenOnCancelOrABadLastIdAndTakesNoAnomaly()
+    {
+        string root;
+        Form1 main = OpenWithPrefixRS(out root);
+        var seen = UI.WithDialogs(() => Menu(main, "mi_projectAnomaly"), f =>
+        {
+            PickPrefix(f, "RS");
+            UI.Get<TextBox>(f, "sle_lastId").Text = "x";
+            UI.Click(f, "btn_apply");
+            UI.Get<TextBox>(f, "sle_lastId").Text = "3";
+            UI.Click(f, "btn_apply");
+            UI.Click(f, "btn_cancel");
+        }, f => UI.Click(f, "Yes"), f => UI.Click(f, "OK"), f => UI.Click(f, "Cancel"));
+        Assert.Equal(4, seen.Count);
+        Assert.Equal("FJ", new tbl_project_loaded(root).getCurrentAnomalyPrefix());
+        Assert.Equal(0, new tbl_anomaly(root, "Demo", "RS").lastId);
+
+        // opened with no current anomaly, which the dialog allows
+        tbl_project project = UI.Get<tbl_project>(main, "m_project");
+        tbl_anomaly none = null;
+        tbl_anomalyList list = UI.Get<tbl_anomalyList>(main, "m_projectAnomalyList");
+        dvrOptions options = UI.Get<dvrOptions>(main, "m_options");
+        ProjectAnomalyPrefixSelect dialog = new ProjectAnomalyPrefixSelect(ref options, ref project, ref list, ref none);
+        dialog.Show();
+        dialog.Dispose();
         main.Close();
     }
 

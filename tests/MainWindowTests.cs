@@ -38,6 +38,47 @@ public class MainWindowTests
     }
 
     [Fact]
+    public void DiveOpenDoubleClickOpensTheRowLastPicked()
+    {
+        string root;
+        Form1 main = UI.OpenDemo(out root);
+        UI.Get<ToolStripMenuItem>(main, "mi_diveNew").PerformClick();
+        bool selectOn = false, applyOn = true;
+        UI.WithDialogs(() => UI.Get<ToolStripMenuItem>(main, "mi_diveOpen").PerformClick(),
+            f =>
+            {
+                selectOn = UI.Get<Button>(f, "cb_select").Enabled;
+                applyOn = UI.Get<Button>(f, "cb_apply").Enabled;
+                ListView dives = UI.Get<ListView>(f, "lv_dives");
+                foreach (string pick in new[] { "Dive001", "Dive002" })
+                    foreach (ListViewItem item in dives.Items)
+                        item.Selected = item.SubItems[5].Text == pick;
+                UI.Call(f, "lv_dives_DoubleClick", dives, System.EventArgs.Empty);
+            });
+        Assert.Equal("Dive002", UI.Get<tbl_project>(main, "m_project").getCurrentDive());
+        Assert.True(selectOn);
+        Assert.False(applyOn);
+        main.Close();
+    }
+
+    [Fact]
+    public void ProjectOpenStartsCleanOnTheCurrentProject()
+    {
+        string root;
+        Form1 main = UI.OpenDemo(out root);
+        bool selectOn = false, applyOn = true;
+        UI.WithDialogs(() => UI.Get<ToolStripMenuItem>(main, "mi_projectOpen").PerformClick(), f =>
+        {
+            selectOn = UI.Get<Button>(f, "cb_select").Enabled;
+            applyOn = UI.Get<Button>(f, "cb_apply").Enabled;
+            UI.Click(f, "cb_cancel");
+        });
+        Assert.True(selectOn);
+        Assert.False(applyOn);
+        main.Close();
+    }
+
+    [Fact]
     public void OpeningAnEndedDiveReopensItAsStarted()
     {
         string root;
@@ -84,6 +125,25 @@ public class ProjectNewTests
         Assert.True(Directory.Exists(Path.Combine(root, "Copy/system/locationList/RiserA")));
         Assert.Equal("Copy", UI.Get<tbl_project>(main, "m_project").getProjectName());
         Assert.Equal("Copy", new dvrOptions().gs_project_current);
+        main.Close();
+    }
+
+    [Fact]
+    public void ProjectNewRefusesANameTakenInOtherCaseOrAFolderItCannotMake()
+    {
+        string root;
+        Form1 main = UI.OpenDemo(out root);
+        File.WriteAllText(Path.Combine(root, "Notes"), "not a folder");
+        var seen = UI.WithDialogs(() => UI.Get<ToolStripMenuItem>(main, "mi_projectNew").PerformClick(), f =>
+        {
+            UI.Get<TextBox>(f, "sle_newProjectName").Text = "demo";
+            UI.Click(f, "cb_create");
+            UI.Get<TextBox>(f, "sle_newProjectName").Text = "Notes";
+            UI.Click(f, "cb_create");
+            UI.Click(f, "cb_cancel");
+        }, f => UI.Click(f, "OK"), f => UI.Click(f, "OK"));
+        Assert.Equal(new[] { "CREATE NEW PROJECT", "ERROR : DUPLICATE PROJECT NAME", "PROJECT FOLDER CREATE FAILED" }, seen);
+        Assert.False(Directory.Exists(Path.Combine(root, "demo")));
         main.Close();
     }
 }
