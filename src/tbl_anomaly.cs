@@ -25,6 +25,11 @@ namespace SolveTix
         /// </summary>
         private int m_fileId;
         private bool m_anomalyLoaded;
+        /// <summary>
+        /// The file loadXmlFile last read; save() writes back to it when the project path was
+        /// never set, as after the default constructor.
+        /// </summary>
+        private string m_xmlFilename;
 
         public string filePrefix
         {
@@ -130,6 +135,7 @@ namespace SolveTix
         public bool loadXmlFile(String a_XmlFilename)
         {
 			// Returns false on a missing or malformed file and leaves the fields as they were.
+			m_xmlFilename = a_XmlFilename;
 			if (! File.Exists( a_XmlFilename))
 			{
 				return false;
@@ -211,6 +217,11 @@ namespace SolveTix
         //*************************************************************
         public void save()
         {
+            if (m_projectPath == null)
+            {
+                saveFile(m_xmlFilename);
+                return;
+            }
             string tlocationPath = Path.Combine(m_projectPath, m_projectName);
             string tsystemPath = Path.Combine(tlocationPath, "system");
             string tAnomalyPath = Path.Combine(tsystemPath, "anomalyList");
@@ -283,15 +294,21 @@ namespace SolveTix
 
             try
             {
-                // A failed write shows a warning and still returns true; the counter in memory has
-                // then already moved past the value on disk.
                 xmlDoc.Save(a_XmlFilename);
             }
             catch
             {
                 MessageBox.Show("Unable to save AnomalyRecords in " + a_XmlFilename + ".", "Save AnomalyRecord Failed",
                                        MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-
+                // The backup is put back, so the next load goes on from the last saved id
+                // rather than from 0; the counter in memory has still moved past it.
+                try
+                {
+                    File.Copy(a_XmlFilename + ".old", a_XmlFilename, true);
+                }
+                catch
+                { }
+                return false;
             }
             return true;
         }

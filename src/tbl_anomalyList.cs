@@ -86,9 +86,12 @@ namespace SolveTix
 
                 foreach (DirectoryInfo subDir in o_dirSubInfo)
                 {
-                    // The comment and hash values at this index are not reset, so values left over
-                    // from an earlier list can remain here.
+                    // The comment and hash values at this index are reset, so nothing is left over
+                    // from an earlier list.
                     name[size] = subDir.Name;
+                    comment[size] = "";
+                    hash[size] = 0;
+                    hash2[size] = 0;
 
                     hasConfig[size] = false;
 
@@ -146,47 +149,40 @@ namespace SolveTix
                     XmlAttributeCollection procattr = anomalyElements[c].Attributes;
                     XmlAttribute attr = procattr["name"];
 
-                    // Files saved by saveXML always have the name attribute, so only the name is
-                    // read from them, and comment and hasConfig are reset. The child elements are
-                    // read only for Anomaly elements that have no name attribute.
-                    if (attr != null)
+                    // Every element starts from empty defaults, named by its name attribute when
+                    // it has one; its child elements, which saveXML always writes, then set the
+                    // name, comment and hasConfig.
+                    name[size] = (attr != null) ? attr.Value.ToString() : "";
+                    hasConfig[size] = false;
+                    comment[size] = "";
+                    hash[size] = 0;
+                    hash2[size] = 0;
+                    foreach (XmlNode pChild in anomalyElements[c].ChildNodes)
                     {
-                        name[size] = attr.Value.ToString();
-                        hasConfig[size] = false;
-                        comment[size] = "";
-                        size++;
-                    }
-                    else
-                    {
-                        foreach (XmlNode pChild in anomalyElements[c].ChildNodes)
+                        switch (pChild.Name)
                         {
-                            switch (pChild.Name)
-                            {
-                                case "name":
-                                    if (pChild.FirstChild == null)
-                                        name[size] = "";
-                                    else
-                                        name[size] = pChild.FirstChild.Value;
-                                    break;
-                                case "comment":
-                                    if (pChild.FirstChild == null)
-                                        comment[size] = "";
-                                    else
-                                        comment[size] = pChild.FirstChild.Value;
-                                    break;
-                                case "hasConfig":
-                                    if (pChild.FirstChild == null)
-                                        hasConfig[size] = false;
+                            case "name":
+                                if (pChild.FirstChild == null)
+                                    name[size] = "";
+                                else
+                                    name[size] = pChild.FirstChild.Value;
+                                break;
+                            case "comment":
+                                if (pChild.FirstChild == null)
+                                    comment[size] = "";
+                                else
+                                    comment[size] = pChild.FirstChild.Value;
+                                break;
+                            case "hasConfig":
+                                if (pChild.FirstChild == null)
+                                    hasConfig[size] = false;
 
-                                    else
-                                        hasConfig[size] = Convert.ToBoolean(pChild.FirstChild.Value);
-                                    break;
-                            }
+                                else
+                                    hasConfig[size] = Convert.ToBoolean(pChild.FirstChild.Value);
+                                break;
                         }
-                        // An element with no name child still uses a slot, keeping a name left
-                        // from earlier state.
-                        size++;
                     }
+                    size++;
                 }
 
                 return size;
@@ -302,8 +298,11 @@ namespace SolveTix
             // Duplicate names are not rejected, and getIndexFromName returns only the first match.
             int ret = size;
             name[ret] = a_name;
-            // The comment and hash values at this index are not cleared, so they may hold values
-            // from an earlier entry.
+            // The comment and hash values at this index are cleared, so they hold nothing from
+            // an earlier entry.
+            comment[ret] = "";
+            hash[ret] = 0;
+            hash2[ret] = 0;
             hasConfig[ret] = false;
             size++;
             return ret;

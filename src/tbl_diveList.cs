@@ -82,17 +82,20 @@ namespace SolveTix
                     this.noVideoClips[this.size] = 0;
                     this.noVideoPhotos[this.size] = 0;
                     this.hasConfig[this.size] = false;
+                    this.diveStatus[this.size] = false;
+                    this.hash[this.size] = 0;
+                    this.hash2[this.size] = 0;
                     
                     // Only a file named dive.dbf is read; a folder without one keeps its folder
-                    // name as friendly name, dive number 0 and no config.
+                    // name as friendly name, dive number 0, no config and a closed state.
                     FileInfo[] li_files = idi_subDirectory.GetFiles("dive.dbf");
                     foreach (FileInfo li_fileinfo in li_files)
                     {
                         tbl_dive ldv_tblDive = new tbl_dive();
                         if (ldv_tblDive.loadFile(li_fileinfo.FullName,true))
                         {
-                            // The open state is only set when dive.dbf loads; otherwise the slot
-                            // keeps whatever state was left there by an earlier load or remove.
+                            // The open state is only read when dive.dbf loads; otherwise it stays
+                            // closed.
                             this.diveStatus[this.size] = ldv_tblDive.isDiveActive();
                             this.friendlyName[this.size] = ldv_tblDive.optDiveName;
                             this.diveNo[this.size] = ldv_tblDive.diveNumber;
@@ -341,17 +344,12 @@ namespace SolveTix
 
 
         /// <summary>
-        /// This overload has no capacity check, and it leaves every other field of the slot as it
-        /// was.
+        /// Adds a dive known by its name alone, as load lists a folder without dive.dbf: the name
+        /// is also the friendly name and every number is 0. Returns -1 when the list is full.
         /// </summary>
         public int add(string a_name)
         {
-            int li_size = this.size;
-            this.name[li_size] = a_name;
-            this.hasConfig[li_size] = false;
-
-            this.size++;
-            return li_size;
+            return add(a_name, 0, a_name, 0, 0, 0);
         }
 
 
@@ -375,6 +373,10 @@ namespace SolveTix
             this.noVideoClips[li_size] = a_noClips;
             this.noVideoSegments[li_size] = a_noVideo;
             this.noVideoPhotos[li_size] = a_noPhoto;
+            // A reused slot must not pass on the removed dive's state or hashes.
+            this.diveStatus[li_size] = false;
+            this.hash[li_size] = 0;
+            this.hash2[li_size] = 0;
 
             // Adding a higher dive number raises the last dive number, but removing a dive never
             // lowers it.

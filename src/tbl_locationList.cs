@@ -111,63 +111,53 @@ namespace SolveTix
 				{
 					XmlAttributeCollection attrLocation = nodeListLocations[outer_index].Attributes;
 					XmlAttribute attrLocationName = attrLocation["name"];
-					// An element with a name attribute is taken by that attribute alone, dropping
-					// its comment and hasConfig. saveXML always writes the attribute, so a saved
-					// file reloads with comments empty and every hasConfig false.
-					if (attrLocationName != null)
+					// Every element starts from empty defaults, named by its name attribute when it
+					// has one; its child elements, which saveXML always writes, then set the name,
+					// comment and hasConfig.
+					locationName[size] = (attrLocationName != null) ? attrLocationName.Value.ToString() : "";
+					locationHasConfig[size] = false;
+					hash[size] = 0;
+					hash2[size] = 0;
+					locationComment[size] = "";
+					foreach (XmlNode subNode in nodeListLocations[outer_index].ChildNodes)
 					{
-						locationName[size] = attrLocationName.Value.ToString();
-						locationHasConfig[size] = false;
-						hash[size] = 0;
-						hash2[size] = 0;
-						locationComment[size] = "";
-						size++;
-					}
-
-					else
-					{
-						// Only elements without a name attribute read the child elements; a
-						// missing child leaves whatever that slot held before.
-						foreach (XmlNode subNode in nodeListLocations[outer_index].ChildNodes)
+						switch (subNode.Name)
 						{
-							switch (subNode.Name)
-							{
-								case "name":
-									if (subNode.FirstChild == null)
-									{
-										locationName[size] = "";
-									}
-									else
-									{
-										locationName[size] = subNode.FirstChild.Value;
-									}
-									break;
-								case "comment":
-									if (subNode.FirstChild == null)
-									{
-										locationComment[size] = "";
-									}
-									else
-									{
-										locationComment[size] = subNode.FirstChild.Value;
-									}
-									break;
-								case "hasConfig":
-									if (subNode.FirstChild == null)
-									{
-										locationHasConfig[size] = false;
-									}
-									else
-									{
-										locationHasConfig[size] = Convert.ToBoolean( subNode.FirstChild.Value );
-									}
-									break;
-								default:
-									break;
-							}
+							case "name":
+								if (subNode.FirstChild == null)
+								{
+									locationName[size] = "";
+								}
+								else
+								{
+									locationName[size] = subNode.FirstChild.Value;
+								}
+								break;
+							case "comment":
+								if (subNode.FirstChild == null)
+								{
+									locationComment[size] = "";
+								}
+								else
+								{
+									locationComment[size] = subNode.FirstChild.Value;
+								}
+								break;
+							case "hasConfig":
+								if (subNode.FirstChild == null)
+								{
+									locationHasConfig[size] = false;
+								}
+								else
+								{
+									locationHasConfig[size] = Convert.ToBoolean( subNode.FirstChild.Value );
+								}
+								break;
+							default:
+								break;
 						}
-						size++;
 					}
+					size++;
 				}
 				return size;
 			}
@@ -290,7 +280,6 @@ namespace SolveTix
         /// <summary>
         /// Appends without checking for a duplicate name and returns the new index. For the
         /// project-wide list it also creates the location's folder; dive lists touch no folders.
-        /// The comment slot is not cleared.
         /// </summary>
         public int add(string a_name)
         {
@@ -298,6 +287,7 @@ namespace SolveTix
             locationName[ret] = a_name;
             hash[ret] = 0;
             hash2[ret] = 0;
+            locationComment[ret] = "";
             locationHasConfig[ret] = false;
             if (is_diveName == null)
             {

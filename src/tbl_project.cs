@@ -407,10 +407,9 @@ namespace SolveTix
                                 if (subNode.FirstChild == null)
                                 {
                                     // An empty date element is filled with the current local time,
-                                    // formatted e.g. "05/03/2014 02:30:00". The hh pattern is
-                                    // 12-hour with no AM/PM, so 02:30 and 14:30 look the same.
+                                    // formatted e.g. "05/03/2014 14:30:00" on the 24-hour clock.
                                     DateTime tempTime = DateTime.Now;
-                                    m_startDate = String.Format("{0:dd/MM/yyyy hh:mm:ss}", tempTime);
+                                    m_startDate = String.Format("{0:dd/MM/yyyy HH:mm:ss}", tempTime);
                                 }
                                 else
                                 {
@@ -421,7 +420,7 @@ namespace SolveTix
                                 if (subNode.FirstChild == null)
                                 {
                                     DateTime tempTime = DateTime.Now;
-                                    m_endDate = String.Format("{0:dd/MM/yyyy hh:mm:ss}", tempTime);
+                                    m_endDate = String.Format("{0:dd/MM/yyyy HH:mm:ss}", tempTime);
                                 }
                                 else
                                 {

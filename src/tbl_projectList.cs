@@ -17,8 +17,8 @@ namespace SolveTix
 		private int		[] noDives;
 		private int		size;
 		/// <summary>
-		/// Capacity is never checked by load or add, so the 1001st entry throws
-		/// IndexOutOfRangeException.
+		/// Capacity is checked by load, which stops at 1000 entries, but not by add, where the
+		/// 1001st entry throws IndexOutOfRangeException.
 		/// </summary>
 		private int		maxSize = 1000;
 
@@ -60,10 +60,13 @@ namespace SolveTix
 				DirectoryInfo [] projects = root.GetDirectories();
 				foreach (DirectoryInfo proj in projects)
 				{
+					if (size == maxSize)
+						break;
 					// The slot is written before checking project.dbf, but size only advances when
 					// that file exists, so the next folder overwrites it.
 					name[size] = proj.Name;
 					hasConfig[size] = false; // default
+					noDives[size] = 0;
 					try
 					{
 						files = proj.GetFiles("project.dbf");
@@ -81,8 +84,7 @@ namespace SolveTix
 							if (dives.Length > 0)
 							{
 								DirectoryInfo []dv = dives[0].GetDirectories();
-								// When there is no "dive" folder, noDives keeps whatever value
-								// that slot held before.
+								// When there is no "dive" folder, noDives stays 0.
 								noDives[size] = dv.Length;
 							}
 

@@ -91,12 +91,12 @@ namespace SolveTix {
         }
 
         /// <summary>
-        /// Setting true saves to the default path; setting false does nothing. Nothing shown here
-        /// clears m_isDirty, so this reads false once createNew has run.
+        /// Setting true saves to the default path, and a successful save makes this read true;
+        /// setting false does nothing.
         /// </summary>
         public bool isStored { 
             get { return !m_isDirty; } 
-            set { if( value ) { save(); } } 
+            set { if( value && save() ) { m_isDirty = false; } } 
         }
         public tbl_template( ) {
 	        m_isLoaded=false;
@@ -158,12 +158,15 @@ namespace SolveTix {
 
         private void addHash( string item, int itemIndex) {
 	        // The first two characters, offset by m_hash_base, index a 64x64 table, so both must
-	        // fall between 32 and 95; a name shorter than two characters throws here. Example:
-	        // "EV" maps to [37,54].
-	        int i = item[0] - m_hash_base;
-	        int j = item[1] - m_hash_base;
-	        // Two names sharing their first two characters share a cell, and the later one wins.
-	        hash[i, j] = itemIndex;
+	        // fall between 32 and 95. Example: "EV" maps to [37,54]. A name shorter than two
+	        // characters or with another character, such as a lowercase letter, gets no cell.
+	        try {
+	            int i = item[0] - m_hash_base;
+	            int j = item[1] - m_hash_base;
+	            // Two names sharing their first two characters share a cell, and the later one wins.
+	            hash[i, j] = itemIndex;
+	        } catch {
+	        }
 	    }
 
         private int getItemIndex( string item ) {

@@ -47,6 +47,8 @@ namespace SolveTix
                 {
                     name[size] = tdir.Name;
                     hasConfig[size] = false;
+                    hash[size] = 0;
+                    hash2[size] = 0;
                     templates[size] = new tbl_template();
                     FileInfo []templateFile;
                     templateFile = tdir.GetFiles("template.dbf");
@@ -175,6 +177,8 @@ namespace SolveTix
             int i = size;
             name[i] = a_name;
             this.hasConfig[i] = false;
+            hash[i] = 0;
+            hash2[i] = 0;
             size++;
             return i;
         }
