@@ -91,8 +91,9 @@ namespace SolveTix
 					// are skipped; other files in the folder are ignored.
 					if(x.Extension == ".bmp" || x.Extension == ".gif" || x.Extension == ".jpg")
 					{
-						// No bound check against maxSize: more than 2000 matching stills overflows
-						// the fixed arrays.
+						// The fixed arrays hold 2000 stills; later ones are not listed.
+						if(size == maxSize)
+							break;
 						name[size]		= x.Name;
 						recSize[size]	= x.Length;
 						recDate[size]	= x.CreationTime.ToString("dd/MM/yyyy HH:mm:ss.fff");
@@ -151,48 +152,44 @@ namespace SolveTix
 					XmlAttributeCollection listAttrib = nodes[n].Attributes;
 					XmlAttribute at = listAttrib["name"];
 
-					// An Item with a name attribute takes only that attribute; its child elements
-					// are ignored and its hash is reset to 0.
+					// The name attribute sets the name and resets the hash; the child elements,
+					// which saveXML always writes, then fill the date and size.
 					if( at != null)
 					{
 						// old XML; much small file
 						name[size]	= at.Value.ToString();
 						hash[size]	= 0;
-
-						size++;
 					}
-					else
+
+					// Child elements fill the slot at size; missing children leave whatever
+					// that slot held before, since slots are not cleared.
+					foreach( XmlNode nsi in nodes[n].ChildNodes)
 					{
-						// Child elements fill the slot at size; missing children leave whatever
-						// that slot held before, since slots are not cleared.
-						foreach( XmlNode nsi in nodes[n].ChildNodes)
+						switch( nsi.Name)
 						{
-							switch( nsi.Name)
-							{
-							case "name"			: if( nsi.FirstChild != null)
-													  name[size] = nsi.FirstChild.Value;
-												  else
-													  name[size] = "";
-												  break;
+						case "name"			: if( nsi.FirstChild != null)
+												  name[size] = nsi.FirstChild.Value;
+											  else
+												  name[size] = "";
+											  break;
 
-							case "startTime"	: if( nsi.FirstChild != null)
-													  recDate[size] = nsi.FirstChild.Value;
-												  else
-													  recDate[size] = "";
-												  break;
+						case "startTime"	: if( nsi.FirstChild != null)
+												  recDate[size] = nsi.FirstChild.Value;
+											  else
+												  recDate[size] = "";
+											  break;
 
-							// Convert.ToInt32 throws on non-numeric text or values above int
-							// range, and this is outside the try around Load.
-							case "size"			: if( nsi.FirstChild != null)
-													  recSize[size]	= Convert.ToInt32(nsi.FirstChild.Value);
-												  else
-													  recSize[size]	= 0;
-												  break;
-							} 
-						}
-
-						size++;
+						// Convert.ToInt64 throws on non-numeric text, and this is outside the
+						// try around Load.
+						case "size"			: if( nsi.FirstChild != null)
+												  recSize[size]	= Convert.ToInt64(nsi.FirstChild.Value);
+											  else
+												  recSize[size]	= 0;
+											  break;
+						} 
 					}
+
+					size++;
 				}				
 				
 				return size;
@@ -243,9 +240,8 @@ namespace SolveTix
 					XmlAttribute fileAttrib = xmldoc.CreateAttribute("name");
 					fileAttrib.Value = name[i];
 
-					// The name is written both as attribute and as child element, so loadFromXML
-					// takes the attribute branch and reads only names back; dates and sizes are
-					// not restored.
+					// The name is written both as attribute and as child element; loadFromXML
+					// reads the attribute and then the child elements.
 					diveRecord.Attributes.Append(fileAttrib);
 
 					stillNode.AppendChild(diveRecord);
@@ -297,8 +293,9 @@ namespace SolveTix
 				// Only the first match is removed.
 				if(name[ll_i] == a_name)
 				{
-					// Every later entry moves up one place; ii_currentFileID is not adjusted, so
-					// it may then point at another still or past size.
+					// Every later entry moves up one place; the current index follows its still,
+					// and removing the current one makes the one before it current.
+					if(ii_currentFileID >= ll_i && ii_currentFileID > 0) ii_currentFileID--;
 					int ll_j	= ll_i+1;
 
 					while(ll_j< size)

@@ -213,9 +213,11 @@ namespace SolveTix
             {
                 XmlAttributeCollection xmlAttrubtes = lx_nodeList[i].Attributes;
                 XmlAttribute xmlAttrubte = xmlAttrubtes["btnId"];
-                // The array is fixed at BTN_MAXNUMBER slots, so the file may hold at most 23
-                // Button elements. Each one takes the next free slot in document order, whatever
-                // its btnId says.
+                // The array is fixed at BTN_MAXNUMBER slots, so only the first 23 Button elements
+                // are read. Each one takes the next free slot in document order, whatever its
+                // btnId says.
+                if (ii_nButtons == BTN_MAXNUMBER)
+                    break;
                 ix_buttons[ii_nButtons] = new logButton();
                 foreach (XmlNode ON in lx_nodeList[i].ChildNodes)
                 {

@@ -65,6 +65,7 @@ namespace SolveTix
             this.logClipMediaTC = "";
             this.logStillMediaFile = "";
             this.logStillMediaDate = "";
+            this.logBlackboxFile = "";
             this.logComment = aComment;
         }
     

@@ -34,7 +34,7 @@ namespace SolveTix
                 int y = item[1] - m_hash_base;
                 // A name shorter than two characters, or one with a character outside 32..95 such
                 // as a lowercase letter, throws here. The empty catch then leaves the cell
-                // unchanged, so that name gets no hash entry.
+                // unchanged, so that name gets no hash entry and getItemIndex finds it by name.
                 hash[x, y] = itemIndex;
             }
             catch
@@ -62,8 +62,14 @@ namespace SolveTix
             }
             catch
             {
-                // An index outside the hash table, or a name that is too short, falls back to the
-                // last entry in the table. When the table is empty, it falls back to 0.
+                // A name that has no cell, as addHash leaves it, is found by its full name. An
+                // unknown one falls back to the last entry in the table, or to 0 when the table
+                // is empty.
+                int found = getIndexByType(item);
+                if (found >= 0)
+                {
+                    return found;
+                }
                 if (m_size == 0)
                 {
                     return 0;
@@ -794,17 +800,17 @@ namespace SolveTix
         {
             //  Check for an empty list.
             int index = getItemIndex(a_eventName);
-            // An index of 0 is treated as no match. This also covers the empty-table fallback of
-            // getItemIndex.
-            if (index == 0)
+            if (m_size == 0)
             {
                 return false;
             }
 
             if (m_eventItem[index].eventName == a_eventName)
             {
-                // The entries after the removed one shift down one place, and each moved entry is
-                // rehashed to its new index. This keeps the hash pointing at the right slots.
+                // The removed name's cell goes back to the default entry. The entries after the
+                // removed one shift down one place, and each moved entry is rehashed to its new
+                // index. This keeps the hash pointing at the right slots.
+                addHash(a_eventName, m_defaultEvent);
                 if (index != m_size - 1)
                 {
                     //  Array shuffle

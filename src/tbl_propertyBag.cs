@@ -542,7 +542,8 @@ namespace SolveTix
                             }
                             else
                             {
-                                currentStartOfRecordMatchIndex = 0;
+                                // The byte that broke a partial match may itself open the marker.
+                                currentStartOfRecordMatchIndex = (sof[0] == buffer[bufferIndex]) ? 1 : 0;
                             }
                             break;
                         case 1: // looking for both find in record and sof (next dive start)
@@ -560,7 +561,7 @@ namespace SolveTix
                             }
                             else
                             {
-                                currentFindInRecordMatchIndex = 0;
+                                currentFindInRecordMatchIndex = (fir[0] == buffer[bufferIndex]) ? 1 : 0;
                             }
                             // A new start marker before the search text restarts the record, so
                             // the reported start is the last record opened before the match.
@@ -579,7 +580,7 @@ namespace SolveTix
                             }
                             else
                             {
-                                currentStartOfRecordMatchIndex = 0;
+                                currentStartOfRecordMatchIndex = (sof[0] == buffer[bufferIndex]) ? 1 : 0;
                             }
                             break;
                         case 2: // running to eof
@@ -596,7 +597,7 @@ namespace SolveTix
                             }
                             else
                             {
-                                currentEndOfRecordMatchIndex = 0;
+                                currentEndOfRecordMatchIndex = (eof[0] == buffer[bufferIndex]) ? 1 : 0;
                             }
                             break;
                     }

@@ -82,9 +82,7 @@ namespace SolveTix
                         // seconds.
                         duration[size] = (file.Length / 375000.0);
                         recSize[size] = file.Length;
-                        // The hh format gives a 12-hour clock with no AM/PM marker, so morning and
-                        // afternoon times of the same day read alike.
-                        recDate[size] = file.CreationTime.ToString("yyyy/MM/dd hh:mm:ss");
+                        recDate[size] = file.CreationTime.ToString("yyyy/MM/dd HH:mm:ss");
 
                         // remember the newest file
                         if (file.CreationTime.CompareTo(newestDate) > 0)
@@ -150,44 +148,40 @@ namespace SolveTix
                     XmlAttributeCollection AttColl = list[i].Attributes;
                     XmlAttribute at = AttColl["name"];
 
-                    // An Item with a name attribute takes only the name; its child elements are
-                    // skipped and the duration, size and date slots keep whatever they held
-                    // before.
+                    // The name attribute sets the name and clears the hash; the child elements,
+                    // which saveXML always writes, then fill the duration, size and date.
                     if (at != null)
                     {
                         name[size] = at.Value.ToString();
                         hash[size] = 0;
-                        size++;
                     }
-                    else
+
+                    // Unknown child elements are ignored, and a missing element leaves that
+                    // slot unchanged.
+                    foreach (XmlNode node in list[i].ChildNodes)
                     {
-                        // Unknown child elements are ignored, and a missing element leaves that
-                        // slot unchanged.
-                        foreach (XmlNode node in list[i].ChildNodes)
+                        string Type = node.Name;
+                        switch (Type)
                         {
-                            string Type = node.Name;
-                            switch (Type)
-                            {
-                                case "name":
-                                    if (node.FirstChild == null) name[size] = "";
-                                    else name[size] = node.FirstChild.Value;
-                                    break;
-                                case "duration":
-                                    if (node.FirstChild == null) duration[size] = 0;
-                                    else duration[size] = Convert.ToDouble(node.FirstChild.Value);
-                                    break;
-                                case "startTime":
-                                    if (node.FirstChild == null) recDate[size] = "";
-                                    else recDate[size] = node.FirstChild.Value;
-                                    break;
-                                case "size":
-                                    if (node.FirstChild == null) recSize[size] = 0;
-                                    else recSize[size] = Convert.ToInt32(node.FirstChild.Value);
-                                    break;
-                            }
+                            case "name":
+                                if (node.FirstChild == null) name[size] = "";
+                                else name[size] = node.FirstChild.Value;
+                                break;
+                            case "duration":
+                                if (node.FirstChild == null) duration[size] = 0;
+                                else duration[size] = Convert.ToDouble(node.FirstChild.Value);
+                                break;
+                            case "startTime":
+                                if (node.FirstChild == null) recDate[size] = "";
+                                else recDate[size] = node.FirstChild.Value;
+                                break;
+                            case "size":
+                                if (node.FirstChild == null) recSize[size] = 0;
+                                else recSize[size] = Convert.ToInt64(node.FirstChild.Value);
+                                break;
                         }
-                        size++;
                     }
+                    size++;
 
                 }
                 if (size > 0)
@@ -251,7 +245,7 @@ namespace SolveTix
                 for (i = 0; i < size; i++)
                 {
                     // Every Item carries both the name attribute and child elements; on reload the
-                    // attribute wins, so the child values are not read back.
+                    // attribute is read first, then the child values.
                     newnode = xmlDoc.CreateElement("Item");
                     at = xmlDoc.CreateAttribute("name");
                     at.Value = name[i];
@@ -330,7 +324,8 @@ namespace SolveTix
 
         /// <summary>
         /// Removes the first clip with this name by shifting later entries down one place. The
-        /// current index is not adjusted, so it may then point at a different clip or past the end.
+        /// current index follows its clip, and removing the current one makes the one before it
+        /// current.
         /// </summary>
         public bool remove(string a_name)
         {
@@ -338,6 +333,7 @@ namespace SolveTix
             {
                 if (name[i] == a_name)
                 {
+                    if (ii_currentFileID >= i && ii_currentFileID > 0) ii_currentFileID--;
                     int j = i + 1;
                     while (j < size)
                     {

@@ -86,6 +86,7 @@ namespace SolveTix
                         fullname = zenmerexTools.dirname(f.FullName) + @"\." + filename + ".xml";
                         // Both branches store the same fields. A file without its ".<name>.xml"
                         // companion can also become current: the newest such file wins.
+                        hash[size] = 0;
                         if (File.Exists(fullname))
                         {
 						    name[size] = f.Name;
@@ -234,9 +235,8 @@ namespace SolveTix
                             case "size":
                                 if (child.FirstChild != null)
                                 {
-                                    // Values beyond the Int32 range throw OverflowException, even
-                                    // though recSize holds longs.
-                                    recSize[j] = Convert.ToInt32(child.FirstChild.Value); 
+                                    // Read as a long, as saveXML writes it.
+                                    recSize[j] = Convert.ToInt64(child.FirstChild.Value); 
                                 }
                                 break;
                         }
@@ -442,7 +442,9 @@ namespace SolveTix
         }
 
         /// <summary>
-        /// Removes the first matching name by moving later names and hashes down one slot.
+        /// Removes the first matching name by moving every later entry down one slot; the current
+        /// index follows its recording, and removing the current one makes the one before it
+        /// current.
         /// </summary>
         public bool remove(string a_name)
         {
@@ -450,11 +452,15 @@ namespace SolveTix
             {
                 if (this.name[i] == a_name)
                 {
+                    if (ii_currentFileID >= i && ii_currentFileID > 0) ii_currentFileID--;
                     int j = i + 1;
                     while (j < size)
                     {
                         this.name[i] = this.name[j];
                         this.hash[i] = this.hash[j];
+                        this.duration[i] = this.duration[j];
+                        this.recSize[i] = this.recSize[j];
+                        this.recDate[i] = this.recDate[j];
                         j++;
                         i++;
                     }

@@ -31,4 +31,15 @@ public class PropertyBagTests
         PelnoVo.zenmerexTools.f_pop_atrval("ERROR", ref name, ref value);
         Assert.Equal("", value);
     }
+
+    [Fact]
+    public void FileScanFindsMarkersAfterARepeatedFirstByte()
+    {
+        string file = System.IO.Path.GetTempFileName();
+        System.IO.File.WriteAllText(file, "<<D>aab<</D>");
+        long start = -1, end = -1;
+        Assert.True(new tbl_propertyBag().fileScan(file, 0, "<D>", ref start, "</D>", ref end, "ab"));
+        Assert.Equal(1, start);
+        Assert.Equal(12, end);
+    }
 }

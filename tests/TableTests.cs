@@ -85,4 +85,57 @@ public class TableTests
         list.load(root);
         Assert.Equal(0, list.getNoDives(0));
     }
+
+    [Fact]
+    public void RemovedRecordingsTakeTheirFieldsAndTheCurrentIndexAlong()
+    {
+        tbl_video_session session = new tbl_video_session();
+        session.addRecording("rec001.mp4", "2024/03/05 10:00:00", 1000, 10, false);
+        session.addRecording("rec002.mp4", "2024/03/05 11:00:00", 2000, 20, true);
+        session.addRecording("rec003.mp4", "2024/03/05 12:00:00", 3000, 30, false);
+        session.remove("rec001.mp4");
+        Assert.Equal(PelnoVo.zenmerexTools.tc2string(20), session.getDuration(0));
+        string file;
+        double tc;
+        session.getCurrent(out file, out tc);
+        Assert.Equal("rec002.mp4", file);
+
+        tbl_video_still stills = new tbl_video_still();
+        stills.add("a.jpg", 1, "", "", 0, "");
+        stills.add("b.jpg", 2, "", "", 0, "");
+        stills.add("c.jpg", 3, "", "", 0, "");
+        stills.setCurrentIndex(1);
+        stills.remove("a.jpg");
+        stills.getCurrent(out file);
+        Assert.Equal("b.jpg", file);
+    }
+
+    [Fact]
+    public void SavedStillsAndLargeRecordingsLoadBack()
+    {
+        string root = UI.MakeStore();
+        tbl_video_still stills = new tbl_video_still();
+        stills.load(root, "Demo", "Dive001");
+        stills.add("a.jpg", 3000000000L, "05/03/2024 10:00:00.000", "", 0, "");
+        stills.save();
+        tbl_video_still loaded = new tbl_video_still();
+        loaded.loadFromXML(root, "Demo", "Dive001");
+        Assert.Equal(3000000000L, loaded.getFileSize(0));
+
+        File.WriteAllText(Path.Combine(root, "Demo/dive/Dive001/video.dbf"),
+            "<VideoList><Item name=\"rec001.mp4\"><name>rec001.mp4</name><startTime>2024/03/05 10:00:00</startTime><duration>8000</duration><size>3000000000</size></Item></VideoList>");
+        Assert.Equal(1, new tbl_video_session().loadFromXML(root, "Demo", "Dive001"));
+    }
+
+    [Fact]
+    public void EventTypeLookupsFindOddNamesAndForgetRemovedOnes()
+    {
+        tbl_eventType types = new tbl_eventType();
+        types.addEventType("Ab", "mixed case", false, false, true, true, true, true);
+        types.addEventType("QQ", "first", false, false, true, true, true, true);
+        types.addEventType("QR", "second", false, false, true, true, true, true);
+        Assert.Equal("Ab", types.getEventObjectByType("Ab").eventName);
+        types.removeEventType("QQ");
+        Assert.Equal("XX", types.getEventObjectByType("QQ").eventName);
+    }
 }
