@@ -196,7 +196,7 @@ namespace SolveTix
                     sle_resolution.BackColor = SystemColors.Window;
                     sle_resolution.ForeColor = SystemColors.WindowText;
                 }
-                if (is_resolution.Substring(0, 1) == "P") // setting a PAL - camera will usually do.
+                if (is_resolution.StartsWith("P")) // setting a PAL - camera will usually do.
                 {
                     st_hue.Enabled = false;
                     sle_hue.Enabled = false;
@@ -369,6 +369,8 @@ namespace SolveTix
                     result = result + "\r\n" + aline;
                 }
             }
+            // Closing the reader closes the response stream, which frees the connection.
+            stream_in.Close();
             if (extractArgument == true)
             {
                 PelnoVo.zenmerexTools.f_pop_atrval(result, ref host, ref right);
@@ -414,6 +416,8 @@ namespace SolveTix
                     result = result + "\r\n" + aline;
                 }
             }
+            // Closing the reader closes the response stream, which frees the connection.
+            stream_in.Close();
             return result;
 
         }
@@ -465,6 +469,8 @@ namespace SolveTix
                     result = result + "\r\n" + aline;
                 }
             }
+            // Closing the reader closes the response stream, which frees the connection.
+            stream_in.Close();
             st_updateInfo.Visible = false;
             return result;
         }
@@ -496,7 +502,7 @@ namespace SolveTix
             string result;
             if (is_resolution.Contains("720") == false)
             {
-                if (is_resolution.Substring(0, 1) == "N")
+                if (is_resolution.StartsWith("N"))
                 {
                     result = cf_setEncoderVariable("VIDEO_RESOLUTION", "N720x480");
                     if (result.Contains("not authorized") == true)

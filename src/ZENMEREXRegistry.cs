@@ -120,12 +120,14 @@ namespace SolveTix
 
             object rv = keys.GetValue(a_keyName);
             if (rv == null)
+            {
+                keys.Close();
                 return a_default;
+            }
 
             rvalue = rv.ToString();
  
-            // The key is closed only on the path that found a value; both early returns leave it
-            // open.
+            // The key is closed on both paths that opened it.
             keys.Close();
 
             return rvalue;

@@ -54,7 +54,7 @@ namespace SolveTix
             int lParam, // second message parameter
             uint fuFlags, // how to send message
             uint uTimeout, // time-out duration
-            ref uint lpdwResult // return value
+            ref UIntPtr lpdwResult // return value, pointer-sized
             );
 
         // AddFontResource API
@@ -67,9 +67,11 @@ namespace SolveTix
         /// </summary>
         public static bool fontQuery(String fontName, float fontPointSize, System.Drawing.FontStyle style)
         {
-            System.Drawing.Font testFont = new System.Drawing.Font(fontName, fontPointSize,style, System.Drawing.GraphicsUnit.Pixel);
-            if (testFont.Name == fontName)
-                return true;
+            using (System.Drawing.Font testFont = new System.Drawing.Font(fontName, fontPointSize,style, System.Drawing.GraphicsUnit.Pixel))
+            {
+                if (testFont.Name == fontName)
+                    return true;
+            }
 
             return false;
         }
@@ -91,7 +93,7 @@ namespace SolveTix
                 // Makes the font available only until logoff. No registry entry is written here,
                 // and the return value is ignored.
                 fontUtils.AddFontResource(fontFileDest);
-                uint result = 0;
+                UIntPtr result = UIntPtr.Zero;
 
                 // Broadcasts with a 1 ms timeout and abort-if-hung so that slow or hung top-level
                 // windows cannot stall the installer.

@@ -319,6 +319,38 @@ public class DialogTests
     }
 
     [Fact]
+    public void EncoderScanThatStopsGettingAnswersShowsEmptyFields()
+    {
+        // an encoder on this machine that answers its host name and nothing after it
+        System.Net.HttpListener encoder = new System.Net.HttpListener();
+        encoder.Prefixes.Add("http://127.0.0.1:80/");
+        encoder.Start();
+        new System.Threading.Thread(() =>
+        {
+            try
+            {
+                while (true)
+                {
+                    System.Net.HttpListenerContext request = encoder.GetContext();
+                    bool first = request.Request.Url.Query.Contains("LAN_HOSTNAME");
+                    byte[] reply = System.Text.Encoding.ASCII.GetBytes(first ? "LAN_HOSTNAME = \"enc\"" : "");
+                    request.Response.StatusCode = first ? 200 : 503;
+                    request.Response.OutputStream.Write(reply, 0, reply.Length);
+                    request.Response.Close();
+                }
+            }
+            catch (System.Net.HttpListenerException) { } // stopped
+        }) { IsBackground = true }.Start();
+        PelnoVoMP4_Config config = new PelnoVoMP4_Config("127.0.0.1", "", "", "DVRi");
+        config.Show();
+        UI.WithDialogs(() => UI.Call(config, "cf_reset"));
+        encoder.Stop();
+        Assert.Equal("enc", UI.Get<TextBox>(config, "sle_hostname").Text);
+        Assert.Equal("", UI.Get<TextBox>(config, "sle_resolution").Text);
+        config.Dispose();
+    }
+
+    [Fact]
     public void InspectionViewerCloseClosesIt()
     {
         dvrOptions options = new dvrOptions();

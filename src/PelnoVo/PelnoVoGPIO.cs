@@ -25,11 +25,12 @@ namespace PelnoVo
             // TCP connection.
             if (PelnoVoLanProbe.ping(a_ipAddress))
             {
+                TcpClient client = null;
                 try
                 {
                     int num2;
                     ASCIIEncoding encoding = new ASCIIEncoding();
-                    TcpClient client = new TcpClient(a_ipAddress, a_ipPort);
+                    client = new TcpClient(a_ipAddress, a_ipPort);
                     NetworkStream stream = client.GetStream();
                     // Only the first character of a_gpioPort is sent, so "A1" and "A" query the
                     // same line; an empty string throws and yields false.
@@ -61,6 +62,8 @@ namespace PelnoVo
                 }
                 catch
                 {
+                    // Closing the client also closes its stream.
+                    if (client != null) client.Close();
                 }
             }
             else
@@ -80,11 +83,12 @@ namespace PelnoVo
             byte[] recvbuffer = new byte[1024];
             if (PelnoVoLanProbe.ping(a_ipAddress))
             {
+                TcpClient client = null;
                 try
                 {
                     int num2;
                     ASCIIEncoding encoding = new ASCIIEncoding();
-                    TcpClient client = new TcpClient(a_ipAddress, a_ipPort);
+                    client = new TcpClient(a_ipAddress, a_ipPort);
                     NetworkStream stream = client.GetStream();
                     string str2 = a_gpioPort.Substring(0, 1) + "=" + (a_value ? "1" : "0") + "\n";
                     byte[] bytes = System.Text.Encoding.ASCII.GetBytes(str2);
@@ -111,6 +115,7 @@ namespace PelnoVo
                 catch
                 {
                     result = false;
+                    if (client != null) client.Close();
                 }
             }
             else
