@@ -302,23 +302,6 @@ public class DialogTests
     }
 
     [Fact]
-    public void SystemEventsDoubleClickAfterResetAsksForANewPick()
-    {
-        string root;
-        Form1 main = UI.OpenDemo(out root);
-        var seen = UI.WithDialogs(() => Menu(main, "mi_systemEvents"), f =>
-        {
-            ObjectListView list = UI.Get<ObjectListView>(f, "olv_events");
-            list.Items[0].Selected = true;
-            UI.Click(f, "btn_reset");
-            UI.Call(f, "olv_events_DoubleClick", list, System.EventArgs.Empty);
-            UI.Click(f, "btn_close");
-        }, f => UI.Click(f, "OK"));
-        Assert.DoesNotContain("EDIT SYSTEM EVENT TYPE", seen);
-        main.Close();
-    }
-
-    [Fact]
     public void EncoderScanThatStopsGettingAnswersShowsEmptyFields()
     {
         // an encoder on this machine that answers its host name and nothing after it

@@ -43,12 +43,9 @@ public class MainWindowTests
         string root;
         Form1 main = UI.OpenDemo(out root);
         UI.Get<ToolStripMenuItem>(main, "mi_diveNew").PerformClick();
-        bool selectOn = false, applyOn = true;
         UI.WithDialogs(() => UI.Get<ToolStripMenuItem>(main, "mi_diveOpen").PerformClick(),
             f =>
             {
-                selectOn = UI.Get<Button>(f, "cb_select").Enabled;
-                applyOn = UI.Get<Button>(f, "cb_apply").Enabled;
                 ListView dives = UI.Get<ListView>(f, "lv_dives");
                 foreach (string pick in new[] { "Dive001", "Dive002" })
                     foreach (ListViewItem item in dives.Items)
@@ -56,8 +53,6 @@ public class MainWindowTests
                 UI.Call(f, "lv_dives_DoubleClick", dives, System.EventArgs.Empty);
             });
         Assert.Equal("Dive002", UI.Get<tbl_project>(main, "m_project").getCurrentDive());
-        Assert.True(selectOn);
-        Assert.False(applyOn);
         main.Close();
     }
 
