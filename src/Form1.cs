@@ -531,9 +531,9 @@ namespace SolveTix
             }
             if (a_isAnomaly)
             {
-                m_anomaly.nextId();
                 log.logIsAnomaly = true;
-                log.logAnomalyID = m_anomaly.getAnomalyID();
+                if (m_anomaly.nextId() > 0)
+                    log.logAnomalyID = m_anomaly.getAnomalyID();
             }
 
             tbl_propertyBag bag = new tbl_propertyBag();

@@ -486,8 +486,17 @@ namespace SolveTix
 				}
 			}
 			// The project folder is named after the text box contents, not the a_newProjectName
-			// argument.
-			string ls_destination = Path.Combine( ix_app_options.gs_file_base, sle_newProjectName.Text );
+			// argument; a name that cannot be a path (| < > or ") is reported as a folder that
+			// cannot be made.
+			string ls_destination;
+			try
+			{
+				ls_destination = Path.Combine( ix_app_options.gs_file_base, sle_newProjectName.Text );
+			}catch( Exception )
+			{
+				MessageBox.Show("Unable to create Directory "+sle_newProjectName.Text,"PROJECT FOLDER CREATE FAILED" );
+				return false;
+			}
 
 			// Copy the event and button tables
 			string file_button_src = Path.Combine( ix_app_options.gs_file_base, "button.dbf" );

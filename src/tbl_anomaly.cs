@@ -66,8 +66,10 @@ namespace SolveTix
             if (m_anomalyLoaded)
             {
                 m_fileId++;
-                save();
-                return m_fileId;
+                if (save())
+                    return m_fileId;
+                // The write failed: the id is not handed out, so the file and the counter agree.
+                m_fileId--;
             }
             return 0;
         }
@@ -215,12 +217,11 @@ namespace SolveTix
  		}
 
         //*************************************************************
-        public void save()
+        public bool save()
         {
             if (m_projectPath == null)
             {
-                saveFile(m_xmlFilename);
-                return;
+                return saveFile(m_xmlFilename);
             }
             string tlocationPath = Path.Combine(m_projectPath, m_projectName);
             string tsystemPath = Path.Combine(tlocationPath, "system");
@@ -246,7 +247,7 @@ namespace SolveTix
                 Directory.CreateDirectory(tanomalyPlacePath);
             }
 
-            saveFile(tXmlFilename);
+            return saveFile(tXmlFilename);
         }
 
         //*************************************************************
@@ -301,7 +302,7 @@ namespace SolveTix
                 MessageBox.Show("Unable to save AnomalyRecords in " + a_XmlFilename + ".", "Save AnomalyRecord Failed",
                                        MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 // The backup is put back, so the next load goes on from the last saved id
-                // rather than from 0; the counter in memory has still moved past it.
+                // rather than from 0.
                 try
                 {
                     File.Copy(a_XmlFilename + ".old", a_XmlFilename, true);

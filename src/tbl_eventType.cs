@@ -809,8 +809,24 @@ namespace SolveTix
             {
                 // The removed name's cell goes back to the default entry. The entries after the
                 // removed one shift down one place, and each moved entry is rehashed to its new
-                // index. This keeps the hash pointing at the right slots.
+                // index. The default entry moves too when it sits after the removed one, so every
+                // cell that points at it is moved with it. This keeps the hash pointing at the
+                // right slots.
                 addHash(a_eventName, m_defaultEvent);
+                if (index < m_defaultEvent)
+                {
+                    m_defaultEvent--;
+                    for (int x = 0; x < m_hash_Xmax; x++)
+                    {
+                        for (int y = 0; y < m_hash_Ymax; y++)
+                        {
+                            if (hash[x, y] == m_defaultEvent + 1)
+                            {
+                                hash[x, y] = m_defaultEvent;
+                            }
+                        }
+                    }
+                }
                 if (index != m_size - 1)
                 {
                     //  Array shuffle

@@ -72,6 +72,16 @@ public class LogTests
         UI.Get<Button[]>(main, "m_logButtons")[1].PerformClick();
         Assert.Equal("FJ008", LastLogged(main).logAnomalyID);
         Assert.Equal("FJ008", new tbl_anomaly(root, "Demo", "FJ").getAnomalyID());
+
+        // an id whose write fails is not handed out, so the next press takes it again
+        string file = Path.Combine(root, "Demo/system/anomalyList/FJ/anomaly.dbf");
+        File.Delete(file);
+        Directory.CreateDirectory(file);
+        UI.WithDialogs(() => UI.Get<Button[]>(main, "m_logButtons")[1].PerformClick(), f => UI.Click(f, "OK"));
+        Assert.Equal("", LastLogged(main).logAnomalyID);
+        Directory.Delete(file, true);
+        UI.Get<Button[]>(main, "m_logButtons")[1].PerformClick();
+        Assert.Equal("FJ009", LastLogged(main).logAnomalyID);
         main.Close();
     }
 

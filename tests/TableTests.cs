@@ -137,5 +137,10 @@ public class TableTests
         Assert.Equal("Ab", types.getEventObjectByType("Ab").eventName);
         types.removeEventType("QQ");
         Assert.Equal("XX", types.getEventObjectByType("QQ").eventName);
+        // EV sits before the default entry XX, which moves down with every cell that points at it
+        types.removeEventType("EV");
+        Assert.Equal("XX", types.getEventObjectByType("EV").eventName);
+        Assert.Equal("XX", types.getEventObjectByType("ZZ").eventName);
+        Assert.Equal("WI", types.getEventObjectByType("WI").eventName);
     }
 }
