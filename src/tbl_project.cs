@@ -225,12 +225,16 @@ namespace SolveTix
                 {
                     File.Delete(tXmlFilename + ".old" );
                 }
+                // Where the file cannot be renamed, a copy keeps the backup; where it cannot even
+                // be copied, the save stops here rather than overwrite it with no backup.
                 try
                 {
                     File.Move(tXmlFilename, tXmlFilename + ".old");
                 }
                 catch
-                {}
+                {
+                    File.Copy(tXmlFilename, tXmlFilename + ".old");
+                }
             }
 
             XmlDocument xmlDoc = new XmlDocument();

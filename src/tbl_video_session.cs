@@ -112,10 +112,9 @@ namespace SolveTix
                     }
                     
                 }
-                // An index of 0 at this point is taken to mean nothing was chosen, so current
-                // falls to the newest file. This also happens when the oldest file was the one
-                // picked.
-                if ((size > 0) && (ii_currentFileID == 0))
+                // When no file was chosen, bufferDate is still at file time 0 and current falls
+                // to the newest file.
+                if ((size > 0) && (bufferDate == DateTime.FromFileTimeUtc(0)))
                 {
                     ii_currentFileID = size - 1;
                 }
