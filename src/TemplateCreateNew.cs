@@ -116,14 +116,10 @@ namespace SolveTix
 
         /// <summary>
         /// Splits events into the system list and the user list by eventIsSystem alone; the anomaly
-        /// flag only affects row colour in olv_Events_FormatRow. val and num2 count each side but
-        /// are not read afterwards.
+        /// flag only affects row colour in olv_Events_FormatRow.
         /// </summary>
         private void TemplateCreateNew_Load(object sender, EventArgs e)
         {
-            int val = 0;
-            int num2 = 0;
-
             this.olv_systemEvents.ClearObjects();
             this.olv_userEvents.ClearObjects();
             for (int i = 0; i < this.ii_nEventCodes; i++)
@@ -139,7 +135,6 @@ namespace SolveTix
                     {
                         this.olv_systemEvents.AddObject(model);
                     }
-                    val++;
                 }
                 else
                 {
@@ -151,7 +146,6 @@ namespace SolveTix
                     {
                         this.olv_userEvents.AddObject(model);
                     }
-                    num2++;
                 }
             }
 
@@ -578,15 +572,15 @@ namespace SolveTix
 
         private void cb_create_Click(object sender, EventArgs e)
         {
-            int num, num2, num3;
-            string str, str2, str3, str4;
+            int nItems;
+            string projectPath, templatesPath, reportPath, reportName;
             tbl_eventItem_t[] itemArray;
 
-            str4 = this.sle_templateName.Text;
+            reportName = this.sle_templateName.Text;
 
             // Only the literal placeholder text is rejected; an empty name or the "default" set by
             // reset passes through and becomes the folder name.
-            if (str4 == "**NEW**")
+            if (reportName == "**NEW**")
             {
                 MessageBox.Show("YOU MUST ENTER A NAME FOR YOUR REPORT", "CREATE REPORT : ERROR");
                 return;
@@ -609,16 +603,16 @@ namespace SolveTix
                 this.cbx_userEvents.Checked = true;
             }
 
-            str = Path.Combine(this.ix_app_options.gs_file_base, this.ix_app_options.gs_project_current);
-            str2 = Path.Combine(str, "templates");
-            str3 = Path.Combine(str2, str4);
+            projectPath = Path.Combine(this.ix_app_options.gs_file_base, this.ix_app_options.gs_project_current);
+            templatesPath = Path.Combine(projectPath, "templates");
+            reportPath = Path.Combine(templatesPath, reportName);
 
             // A failure here is caught by the report folder's CreateDirectory below, which
             // makes this folder too.
-            try { Directory.CreateDirectory(str2); }
+            try { Directory.CreateDirectory(templatesPath); }
             catch { }
 
-            if (Directory.Exists(str3))
+            if (Directory.Exists(reportPath))
             {
                 // Cancel is the default button, so pressing Enter keeps the dialog open rather
                 // than overwriting the existing report.
@@ -642,10 +636,10 @@ namespace SolveTix
                 }
             }
 
-            try { Directory.CreateDirectory(str3); }
+            try { Directory.CreateDirectory(reportPath); }
             catch
             {
-                MessageBox.Show("Unable to create the report folder " + str3, "CREATE ERROR");
+                MessageBox.Show("Unable to create the report folder " + reportPath, "CREATE ERROR");
                 return;
             }
 
@@ -656,7 +650,7 @@ namespace SolveTix
             tbl_template aTemp = new tbl_template();
             aTemp.createNew(this.ix_app_options.gs_file_base,
                             this.ix_app_options.gs_project_current,
-                            str4, this.m_templateType, 
+                            reportName, this.m_templateType, 
                             bAnoms, bSystem, bUser );
            
             string xfName = zenmerexTools.basename(this.sle_templateFile.Text);
@@ -664,38 +658,35 @@ namespace SolveTix
             aTemp.addScriptFile(System.Windows.Forms.Application.StartupPath + "/ddl_master.py", "");
 
             
-            // Sized as the two list counts plus two spare slots; only the first num3 entries are
-            // filled and num3 is what gets passed on, so the spare slots stay null.
-            num = this.olv_systemEvents.Items.Count + this.olv_userEvents.Items.Count + 2;
-            itemArray = new tbl_eventItem_t[num];
+            // Sized as the two list counts plus two spare slots; only the first nItems entries are
+            // filled and nItems is what gets passed on, so the spare slots stay empty.
+            itemArray = new tbl_eventItem_t[this.olv_systemEvents.Items.Count + this.olv_userEvents.Items.Count + 2];
 
             //  save all the items in the dialog box not just the selected ones
             //  that way if we reopen the report we can set up what we want to
             //  export or not
-            num3 = 0;
-            for (num2 = 0; num2 < this.olv_userEvents.Items.Count; num2++)
+            nItems = 0;
+            for (int i = 0; i < this.olv_userEvents.Items.Count; i++)
             {
                 // The same model objects the lists display are stored, so checkbox states
                 // (eventShowExport) edited in the lists are saved as they stand.
-                itemArray[num3] = (tbl_eventItem_t)this.olv_userEvents.GetModelObject(num2);
-                ++num3;
+                itemArray[nItems] = (tbl_eventItem_t)this.olv_userEvents.GetModelObject(i);
+                ++nItems;
             }
 
-            // Reuses num as the loop index, so the array length held in num is no longer available
-            // after this point.
-            for (num = 0; num < this.olv_systemEvents.Items.Count; num++)
+            for (int i = 0; i < this.olv_systemEvents.Items.Count; i++)
             {
-                itemArray[num3] = (tbl_eventItem_t)this.olv_systemEvents.GetModelObject(num);
-                ++num3;
+                itemArray[nItems] = (tbl_eventItem_t)this.olv_systemEvents.GetModelObject(i);
+                ++nItems;
             }
 
             //  save the template file
-            aTemp.setEventArray(itemArray, num3);
+            aTemp.setEventArray(itemArray, nItems);
             aTemp.save();
 
             //  return value and terminate
             this.ii_rval = 13;
-            this.is_rval = str4;
+            this.is_rval = reportName;
             base.DialogResult = System.Windows.Forms.DialogResult.OK;
             base.Close();
         }
