@@ -28,18 +28,16 @@ namespace PelnoVo
                 TcpClient client = null;
                 try
                 {
-                    int num2;
                     ASCIIEncoding encoding = new ASCIIEncoding();
                     client = new TcpClient(a_ipAddress, a_ipPort);
                     NetworkStream stream = client.GetStream();
                     // Only the first character of a_gpioPort is sent, so "A1" and "A" query the
                     // same line; an empty string throws and yields false.
-                    string str2 = a_gpioPort.Substring(0, 1) + "=?\n";
-                    byte[] bytes = System.Text.Encoding.ASCII.GetBytes(str2);
-                    // Exactly four bytes go out: letter, '=', '?' or the value digit, and '\n'.
-                    num2 = 4;
+                    string command = a_gpioPort.Substring(0, 1) + "=?\n";
+                    byte[] bytes = System.Text.Encoding.ASCII.GetBytes(command);
                     string strResult = a_gpioPort.Substring(0, 1) + "=1";
-                    stream.Write(bytes, 0, num2);
+                    // Exactly four bytes go out: letter, '=', '?' or the value digit, and '\n'.
+                    stream.Write(bytes, 0, 4);
                     // A single read waits at most 500 ms, and only the first chunk received is
                     // examined.
                     stream.ReadTimeout = 500;
@@ -86,15 +84,13 @@ namespace PelnoVo
                 TcpClient client = null;
                 try
                 {
-                    int num2;
                     ASCIIEncoding encoding = new ASCIIEncoding();
                     client = new TcpClient(a_ipAddress, a_ipPort);
                     NetworkStream stream = client.GetStream();
-                    string str2 = a_gpioPort.Substring(0, 1) + "=" + (a_value ? "1" : "0") + "\n";
-                    byte[] bytes = System.Text.Encoding.ASCII.GetBytes(str2);
-                    num2 = 4;
-                    string strResult = str2.Substring(0, 3);
-                    stream.Write(bytes, 0, num2);
+                    string command = a_gpioPort.Substring(0, 1) + "=" + (a_value ? "1" : "0") + "\n";
+                    byte[] bytes = System.Text.Encoding.ASCII.GetBytes(command);
+                    string strResult = command.Substring(0, 3);
+                    stream.Write(bytes, 0, 4);
                     stream.ReadTimeout = 500;
                     int count = stream.Read(recvbuffer, 0, recvbuffer.Length);
                     if (count > 0)
