@@ -92,7 +92,7 @@ namespace SolveTix
 
             cbx_system.Visible = false;
             cbx_system.Checked = m_eventType.eventIsSystem;
-            cbx_include.Checked = (Boolean)m_eventType.eventLog;
+            cbx_include.Checked = m_eventType.eventLog;
             cbx_anomaly.Checked = m_eventType.eventIsAnomaly;
             cbx_osd.Checked = m_eventType.eventShowOSD;
             cbx_export.Checked = m_eventType.eventShowExport;

@@ -320,7 +320,7 @@ namespace SolveTix
         private void lv_dives_SelectedIndexChanged(object sender, EventArgs e)
         {
             ListView.SelectedListViewItemCollection selectedItems = this.lv_dives.SelectedItems;
-            int i = selectedItems.Count;
+            int nSelected = selectedItems.Count;
             int li_index;
 
             // m_inSelect guards against re-entry: changing Selected programmatically (here or in
@@ -332,9 +332,9 @@ namespace SolveTix
                 // the form dirty.
                 this.m_doNotApply = false;
                 this.m_inSelect = true;
-                if (i > 0)
+                if (nSelected > 0)
                 {
-                    li_index = (int)selectedItems[0].Index;
+                    li_index = selectedItems[0].Index;
 
                     // Clicking the row that is already loaded does nothing, so unsaved edits are
                     // neither prompted for nor discarded.
@@ -368,7 +368,7 @@ namespace SolveTix
                         }
                     }
 
-                    this.m_diveIndex = (int)selectedItems[0].Index;
+                    this.m_diveIndex = selectedItems[0].Index;
                     // Column 5 is the zero-width column holding the internal dive name; column 0
                     // may show a friendly name or the bracketed internal name.
                     this.m_diveName = selectedItems[0].SubItems[5].Text;
@@ -385,12 +385,12 @@ namespace SolveTix
         private void lv_dives_DoubleClick(object sender, EventArgs e)
         {
             ListView.SelectedListViewItemCollection selectedItems;
-            int i;
+            int nSelected;
             ListView listView1 = (ListView)sender;
 
             selectedItems = listView1.SelectedItems;
-            i = selectedItems.Count;
-            if (i > 0)
+            nSelected = selectedItems.Count;
+            if (nSelected > 0)
             {
                 this.ii_rval = 1;
                 // This uses the internal name of the row last loaded into the fields, which the

@@ -537,7 +537,7 @@ namespace SolveTix
                                     scanStatusCode = 1;
                                     // Example: bytesRead 100 and a 3-byte start marker ending at
                                     // bufferIndex 9 give 100 + 9 - 3 + 1 = 107.
-                                    a_recordStartIndex = ((long)(bytesRead + bufferIndex - sof.Length + 1));
+                                    a_recordStartIndex = bytesRead + bufferIndex - sof.Length + 1;
                                 }
                             }
                             else
@@ -574,7 +574,7 @@ namespace SolveTix
                                     currentStartOfRecordMatchIndex = 0;
                                     currentFindInRecordMatchIndex = 0;
                                     scanStatusCode = 1;
-                                    a_recordStartIndex = ((long)(bytesRead + bufferIndex - sof.Length + 1));
+                                    a_recordStartIndex = bytesRead + bufferIndex - sof.Length + 1;
                                     continue;
                                 }
                             }
@@ -591,7 +591,7 @@ namespace SolveTix
                                 {
                                     // The end offset is exclusive, one byte past the end marker,
                                     // ready for fileExtract2Buffer.
-                                    a_recordEndIndex = ((long)(bytesRead + bufferIndex + 1));
+                                    a_recordEndIndex = bytesRead + bufferIndex + 1;
                                     return true;
                                 }
                             }
