@@ -223,35 +223,19 @@ namespace SolveTix
         /// </summary>
         public static ulong getDWORD(ZENMEREX_REGKEY regKey, String a_keyPath, String a_keyName, long a_default)
         {
-            ulong rv;
-            string str = getString(regKey, a_keyPath, a_keyName, a_default.ToString());
-
-            rv = Convert.ToUInt32(str);
-            return rv;
+            return Convert.ToUInt32(getString(regKey, a_keyPath, a_keyName, a_default.ToString()));
         }
         public static ulong getDWORD(String regKey, String a_keyPath, String a_keyName, long a_default)
         {
-            ulong rv;
-            string str = getString(regKey, a_keyPath, a_keyName, a_default.ToString());
-
-            rv = Convert.ToUInt32(str);
-            return rv;
+            return Convert.ToUInt32(getString(regKey, a_keyPath, a_keyName, a_default.ToString()));
         }
         public static ulong getDWORD(ZENMEREX_REGKEY regKey, String a_keyPath, String a_keyName)
         {
-            ulong rv;
-            string str = getString(regKey, a_keyPath, a_keyName, "0");
-
-            rv = Convert.ToUInt32(str);
-            return rv;
+            return Convert.ToUInt32(getString(regKey, a_keyPath, a_keyName, "0"));
         }
         public static ulong getDWORD(String regKey, String a_keyPath, String a_keyName)
         {
-            ulong rv;
-            string str = getString(regKey, a_keyPath, a_keyName, "0");
-
-            rv = Convert.ToUInt32(str);
-            return rv;
+            return Convert.ToUInt32(getString(regKey, a_keyPath, a_keyName, "0"));
         }
     }
 }
