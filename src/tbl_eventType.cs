@@ -278,7 +278,7 @@ namespace SolveTix
 
             int i;
             string name;
-            int size;
+            int index;
 
 
             is_projectName = a_projectName;
@@ -319,27 +319,27 @@ namespace SolveTix
                     {
                         name = xmlAttribute.Value.ToString();
                         // The attribute name is matched against existing entries by exact full
-                        // name. A match updates that entry in place. Otherwise size stays equal to
+                        // name. A match updates that entry in place. Otherwise index stays equal to
                         // m_size, which marks a new entry.
-                        size = m_size;
+                        index = m_size;
                         for (int j = 0; j < m_size; j++)
                         {
                             if (name == m_eventItem[j].eventName)
                             {
-                                size = j;
+                                index = j;
                                 break;
                             }
                         }
                         //  It's reading something new.
-                        if (size == m_size)
+                        if (index == m_size)
                         {
                             // Once the table holds maxSize (128) entries, further new types in the
                             // file are skipped. Updates to existing types still apply.
-                            if (size >= this.maxSize)
+                            if (index >= this.maxSize)
                             {
                                 continue;
                             }
-                            m_eventItem[size] = new tbl_eventItem_t(name, "", true, true, true, true);
+                            m_eventItem[index] = new tbl_eventItem_t(name, "", true, true, true, true);
                             m_size++;
                         }
 
@@ -353,31 +353,31 @@ namespace SolveTix
                                 case "name":
                                     if (xmlnode.FirstChild != null)
                                     {
-                                        m_eventItem[size].eventName = xmlnode.FirstChild.Value;
+                                        m_eventItem[index].eventName = xmlnode.FirstChild.Value;
                                     }
                                     else
                                     {
-                                        m_eventItem[size].eventName = "";
+                                        m_eventItem[index].eventName = "";
                                     }
                                     break;
                                 case "desc":
                                     if (xmlnode.FirstChild != null)
                                     {
-                                        m_eventItem[size].eventDescription = xmlnode.FirstChild.Value;
+                                        m_eventItem[index].eventDescription = xmlnode.FirstChild.Value;
                                     }
                                     else
                                     {
-                                        m_eventItem[size].eventDescription = "";
+                                        m_eventItem[index].eventDescription = "";
                                     }
                                     break;
                                 case "type":
                                     if (xmlnode.FirstChild != null)
                                     {
-                                        m_eventItem[size].eventName = xmlnode.FirstChild.Value;
+                                        m_eventItem[index].eventName = xmlnode.FirstChild.Value;
                                     }
                                     else
                                     {
-                                        m_eventItem[size].eventName = "";
+                                        m_eventItem[index].eventName = "";
                                     }
                                     break;
                                 case "isAnomaly":
@@ -385,64 +385,64 @@ namespace SolveTix
                                     {
                                         // Only the exact text "true" counts as true. Any other
                                         // text, including "True", gives false.
-                                        m_eventItem[size].eventIsAnomaly = (xmlnode.FirstChild.Value == "true") ? true : false;
+                                        m_eventItem[index].eventIsAnomaly = (xmlnode.FirstChild.Value == "true") ? true : false;
                                     }
                                     else
                                     {
-                                        m_eventItem[size].eventIsAnomaly = false;
+                                        m_eventItem[index].eventIsAnomaly = false;
                                     }
                                     break;
                                 case "isSystem":
                                     if (xmlnode.FirstChild != null)
                                     {
-                                        m_eventItem[size].eventIsSystem = (xmlnode.FirstChild.Value == "true") ? true : false;
+                                        m_eventItem[index].eventIsSystem = (xmlnode.FirstChild.Value == "true") ? true : false;
                                     }
                                     else
                                     {
                                         // An empty isSystem element defaults to true, and an empty
                                         // LOG element also defaults to true. Empty anomaly and
                                         // show elements default to false.
-                                        m_eventItem[size].eventIsSystem = true;
+                                        m_eventItem[index].eventIsSystem = true;
                                     }
                                     break;
                                 case "showLOG":
                                     if (xmlnode.FirstChild != null)
                                     {
-                                        m_eventItem[size].eventShowLog = (xmlnode.FirstChild.Value == "true") ? true : false;
+                                        m_eventItem[index].eventShowLog = (xmlnode.FirstChild.Value == "true") ? true : false;
                                     }
                                     else
                                     {
-                                        m_eventItem[size].eventShowLog = false;
+                                        m_eventItem[index].eventShowLog = false;
                                     }
                                     break;
                                 case "showOSD":
                                     if (xmlnode.FirstChild != null)
                                     {
-                                        m_eventItem[size].eventShowOSD = (xmlnode.FirstChild.Value == "true") ? true : false;
+                                        m_eventItem[index].eventShowOSD = (xmlnode.FirstChild.Value == "true") ? true : false;
                                     }
                                     else
                                     {
-                                        m_eventItem[size].eventShowOSD = false;
+                                        m_eventItem[index].eventShowOSD = false;
                                     }
                                     break;
                                 case "showEXP":
                                     if (xmlnode.FirstChild != null)
                                     {
-                                        m_eventItem[size].eventShowExport = (xmlnode.FirstChild.Value == "true") ? true : false;
+                                        m_eventItem[index].eventShowExport = (xmlnode.FirstChild.Value == "true") ? true : false;
                                     }
                                     else
                                     {
-                                        m_eventItem[size].eventShowExport = false;
+                                        m_eventItem[index].eventShowExport = false;
                                     }
                                     break;
                                 case "LOG":
                                     if (xmlnode.FirstChild != null)
                                     {
-                                        m_eventItem[size].eventLog = (xmlnode.FirstChild.Value == "true") ? true : false;
+                                        m_eventItem[index].eventLog = (xmlnode.FirstChild.Value == "true") ? true : false;
                                     }
                                     else
                                     {
-                                        m_eventItem[size].eventLog = true;
+                                        m_eventItem[index].eventLog = true;
                                     }
                                     break;
 
@@ -451,7 +451,7 @@ namespace SolveTix
                         // The entry is rehashed after its children are read, so a renamed entry is
                         // reachable under its final name. The cell for the old name keeps its
                         // previous target.
-                        addHash(m_eventItem[size].eventName, size);
+                        addHash(m_eventItem[index].eventName, index);
                     }
                 }
                 return m_size;
