@@ -37,7 +37,7 @@ namespace SolveTix
         private tbl_video_clip m_clips;
         private tbl_video_still m_stills;
 
-        private Button[] m_logButtons = new Button[23];
+        private Button[] m_logButtons = new Button[logButtons.BTN_MAXNUMBER];
         private logButtons m_buttons;
 
         public Form1()

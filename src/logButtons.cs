@@ -16,7 +16,7 @@ namespace SolveTix
         /// <summary>
         /// Size of every set built by load or loadWithEvents, both from a file and on fallback.
         /// </summary>
-        private const int BTN_MAXNUMBER = 23;
+        public const int BTN_MAXNUMBER = 23;
         private logButton[] ix_buttons;
         private Button[] ix_gui_buttons;
         private int ii_nButtons ;
