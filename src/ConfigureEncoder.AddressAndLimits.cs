@@ -212,8 +212,7 @@ namespace SolveTix
         /// </summary>
         private void ddlb_dvriOsdDevice2_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int val = ddlb_dvriOsdDevice2.SelectedIndex;
-            ddlb_dvriOsdDevice.SelectedIndex = val;
+            ddlb_dvriOsdDevice.SelectedIndex = ddlb_dvriOsdDevice2.SelectedIndex;
             m_dirty = true;
         }
 
