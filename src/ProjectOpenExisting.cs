@@ -83,12 +83,12 @@ namespace SolveTix
 			for (int ix=0; ix < ixLen; ix++) {
 				// The first column holds the project name and the second its dive count. Row order
 				// follows ix_list indices.
-				int iX = lvw_projectList.Items.Add(new ListViewItem (new string [] {ix_list.getName(ix),ix_list.getNoDives(ix).ToString()})).Index;
+				int row = lvw_projectList.Items.Add(new ListViewItem (new string [] {ix_list.getName(ix),ix_list.getNoDives(ix).ToString()})).Index;
 				// This is an exact, case-sensitive name match. If two rows carry the same name,
 				// the last one wins m_currentProjectIndex, though both are highlighted.
 				if (ix_list.getName(ix) == ix_app_options.gs_project_current) {
-					this.lvw_projectList.Items[iX].BackColor = Color.LightGreen;
-					m_currentProjectIndex = iX;
+					this.lvw_projectList.Items[row].BackColor = Color.LightGreen;
+					m_currentProjectIndex = row;
 				}
 			}	
 		}
