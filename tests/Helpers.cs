@@ -7,7 +7,7 @@ using SolveTix;
 
 /// <summary>
 /// Reaches the forms' controls and handlers, answers the modal dialogs they open, and lays out a
-/// store path with one hand-made project (shared/notes/dialogs.md, section 3).
+/// store path with one hand-made project.
 /// </summary>
 static class UI
 {
