@@ -79,8 +79,7 @@ namespace SolveTix
         {
             // Pads the running number to at least three digits: name "FJ" with id 7 gives "FJ007",
             // id 1234 gives "FJ1234". Uses the current value and does not advance it.
-            String tmpFileName = m_name + m_fileId.ToString("000");
-            return tmpFileName;
+            return m_name + m_fileId.ToString("000");
 
         }
 

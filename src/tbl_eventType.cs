@@ -57,8 +57,7 @@ namespace SolveTix
                 // Cells that no name claimed were filled with m_defaultEvent by the constructor.
                 // Any unknown two-character prefix therefore resolves to the "All Other Events"
                 // entry.
-                int i = hash[x, y];
-                return i;
+                return hash[x, y];
             }
             catch
             {
